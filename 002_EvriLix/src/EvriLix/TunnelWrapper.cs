@@ -1,0 +1,91 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace EvriLix
+{
+	public partial class TunnelWrapper : IDisposable
+	{
+		private unsafe delegate void TunnelNotifyCallbackDelegate(int p0, int p1, sbyte* p2, sbyte* p3);
+
+		private bool m_bInit;
+
+		private bool m_bStarted;
+
+		private Callback _localCallBack;
+
+		public unsafe TunnelWrapper()
+		{
+			m_bInit = false;
+			m_bStarted = false;
+			CTunnelLibrary* ptr = (CTunnelLibrary*)(void*)Module1.@new(220u);
+			CTunnelLibrary* ptr2;
+			try
+			{
+				ptr2 = (ptr == null) ? null : Module1.ckv(ptr);
+			}
+			catch
+			{
+				Module1.delete(ptr);
+				throw;
+			}
+			Module1.theApp = ptr2;
+			Module1.cky(ptr2, 0);
+		}
+
+		private unsafe void ReleaseTunnel()
+		{
+			Module1.ckz(Module1.theApp, 0);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool init(EVRILIXBRIDGE[] bridges, Callback callback, string debugAddr)
+		{
+			bool flag2 = InitializeTunnel(bridges, callback, debugAddr);
+			m_bInit = flag2;
+			return flag2;
+		}
+
+		public unsafe int getLocalSIPPort(int nBridgeID)
+		{
+			return Module1.clf(Module1.theApp, nBridgeID);
+		}
+
+		private unsafe void tunnelStart([MarshalAs(UnmanagedType.U1)] bool bWait)
+		{
+			Module1.cld(Module1.theApp);
+		}
+
+		private unsafe void tunnelStop()
+		{
+			Module1.cle(Module1.theApp);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool tunnelInit(EVRILIXBRIDGE[] bridges, Callback callback, string debugAddr)
+		{
+			bool flag2 = InitializeTunnel(bridges, callback, debugAddr);
+			m_bInit = flag2;
+			return flag2;
+		}
+
+		private unsafe int tunnelGetLocalSIPPort(int nBridgeID)
+		{
+			return Module1.clf(Module1.theApp, nBridgeID);
+		}
+
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				Module1.ckz(Module1.theApp, 0);
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
