@@ -33,6 +33,7 @@ namespace _obdeLix
         public string UaProfileVersion;
         public string UaProfileModel;
         public string UserAgent;
+        public IPEndPoint ProvisioningAddress;
 
         private Thread _thread;
         private EventWaitHandle _stop_event = new EventWaitHandle(false, EventResetMode.ManualReset);
@@ -56,6 +57,7 @@ namespace _obdeLix
             UaProfileVersion = System.Environment.UserName + "@" + System.Environment.UserDomainName;
             UaProfileModel = "Windows " + Environment.OSVersion.Version.ToString();
             UserAgent = "BRIVOLIAPhone for Windows 8";
+            ProvisioningAddress = new IPEndPoint(new IPAddress(new byte[]{224,0,1,75}), 5060);
         }
 
         public void StartWaiting()
@@ -67,7 +69,7 @@ namespace _obdeLix
 
         public void SendRequest()
         {
-            IPEndPoint remote = new IPEndPoint(new IPAddress(new byte[]{224,0,1,75}), 5060);
+            IPEndPoint remote = ProvisioningAddress;
 
             foreach (var item in _listening)
             {
