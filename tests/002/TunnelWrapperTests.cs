@@ -10,7 +10,7 @@ namespace Softphone.Tests
     {
         private readonly List<(int, int)> states = new List<(int, int)>();
 
-        public void onState(int bridgeId, int status) => states.Add((bridgeId, status));
+        void Callback.onState(int bridgeId, int status) => states.Add((bridgeId, status));
 
         [Fact]
         public void InitConnectsEachBridgeAndReportsItsStateAndPort()
