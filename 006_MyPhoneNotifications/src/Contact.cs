@@ -22,8 +22,8 @@ namespace MyPhone.Notifications
         public bool LastNameFirstName { get; set; }
 
         /// <summary>
-        /// Always starts with the contact type in brackets. For example, a Work contact with no
-        /// names, extension "101" and number "555" gives "[Work]:  int:101 ext:555".
+        /// Always starts with the contact type in brackets. For example, a LocalUser contact with no
+        /// names, extension "101" and number "555" gives "[LocalUser]:  int:101 ext:555".
         /// </summary>
         public override string ToString()
         {
@@ -32,9 +32,9 @@ namespace MyPhone.Notifications
             // whether or not ShowNumber is set.
             if (string.IsNullOrEmpty(this.LastName) && string.IsNullOrEmpty(this.FirstName))
             {
-                // The extension number is shown only for Work contacts. A null ContactType
+                // The extension number is shown only for LocalUser contacts. A null ContactType
                 // compares unequal and skips it.
-                if (this.ContactType == global::MyPhone.Notifications.ContactType.Work)
+                if (this.ContactType == global::MyPhone.Notifications.ContactType.LocalUser)
                     s += " int:" + this.ExtensionNumber;
                 if (!string.IsNullOrEmpty(this.Number))
                     s += " ext:" + this.Number;
@@ -47,11 +47,11 @@ namespace MyPhone.Notifications
             else
                 s += FirstName + " " + LastName;
 
-            // When a name exists, numbers are added only on request, following the same Work rule
+            // When a name exists, numbers are added only on request, following the same LocalUser rule
             // as the nameless branch.
             if (ShowNumber)
             {
-                if (this.ContactType == global::MyPhone.Notifications.ContactType.Work)
+                if (this.ContactType == global::MyPhone.Notifications.ContactType.LocalUser)
                     s += " int:" + this.ExtensionNumber;
                 if (!string.IsNullOrEmpty(this.Number))
                     s += " ext:" + this.Number;

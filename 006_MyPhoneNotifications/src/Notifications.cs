@@ -148,6 +148,10 @@ namespace MyPhone.Notifications
 			// values for any null fields.
 			return ((System.DateTime)this).ToString();
      		}				
+		public string ToString(string format)
+		{
+			return ((System.DateTime)this).ToString(format);
+		}
 
 		private int? _Year = default(int?);
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Year", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
