@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using mto;
+using MTObjects;
 using std;
 
 internal partial class Module1
@@ -155,7 +155,7 @@ internal partial class Module1
     {
         int implementation = *(int*)_Right;
         *(int*)self = implementation;
-        dbe(implementation);
+        dbe((locale.facet*)implementation);
         return self;
     }
 

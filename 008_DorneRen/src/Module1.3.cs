@@ -147,21 +147,6 @@ internal partial class Module1
 		return self;
 	}
 
-	/// <summary>
-	/// The length is measured up to the first zero byte, so _Ptr must be non-null and terminated.
-	/// Unlike the overload below, this one does not reset the header before calling azk.
-	/// </summary>
-	internal unsafe static std.bo* ConstructString(std.bo* self, sbyte* _Ptr)
-	{
-		sbyte* end = _Ptr;
-		while (*end != 0)
-		{
-			end++;
-		}
-		int length = (int)(end - _Ptr);
-		return azk(self, _Ptr, (uint)length);
-	}
-
 	internal unsafe static std.bo* ConstructString(std.bo* self, sbyte* _Ptr, uint _Count)
 	{
 		*(int*)((byte*)self + 20) = 15;

@@ -669,12 +669,12 @@ internal partial class Module1
                 // A zero media port means none was created, so there is nothing to destroy.
                 if (mediaPort != 0u)
                 {
-                    pjmedia_port_destroy(mediaPort);
+                    pjmedia_port_destroy((pjmedia_port*)mediaPort);
                 }
-                pj_pool_release(*(int*)ptr);
+                pj_pool_release((pj_pool_t*)*(int*)ptr);
                 // Clearing the user data after the release means a second call to this method
                 // finds null and skips the whole release, instead of freeing the same pool twice.
-                pjsua_call_set_user_data(*(int*)((nint)c + 8), 0);
+                pjsua_call_set_user_data(*(int*)((nint)c + 8), null);
             }
         }
     }

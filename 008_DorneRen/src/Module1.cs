@@ -129,7 +129,7 @@ internal partial class Module1
   /// Every ThisCall declaration passes p0 as the object pointer of a native C++ member function, so
   /// p0 must point at a live object of the stated type. dbd takes a std._Container_base0.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dbd(std._Container_base0* p0);
@@ -138,7 +138,7 @@ internal partial class Module1
   /// dbe is ThisCall on a std.locale.facet object, with p0 as its this-pointer and no further
   /// arguments.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dbe(std.locale.facet* p0);
@@ -148,7 +148,7 @@ internal partial class Module1
   /// size in bytes and returns native memory with no set contents. The block has to go back through
   /// delete, not through pj_pool_release or CoTaskMemFree.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void* @new(uint p0);
@@ -167,12 +167,12 @@ internal partial class Module1
   /// This is a Visual C++ runtime helper for native C++ exceptions. It takes no arguments and
   /// returns an int.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern int __CxxQueryExceptionSize();
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int __CxxDetectRethrow(void* p0);
@@ -182,7 +182,7 @@ internal partial class Module1
   /// LeaveCriticalSection while no thread is waiting, and the struct cannot be entered again until
   /// InitializeCriticalSection runs on it once more.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -192,7 +192,7 @@ internal partial class Module1
   /// type description. Control does not return to the caller normally.
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
@@ -201,7 +201,7 @@ internal partial class Module1
   /// every enter needs its own LeaveCriticalSection: after two enters, two leaves are needed before
   /// another thread can get in.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -215,22 +215,22 @@ internal partial class Module1
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int pjmedia_aud_dev_get_info(int p0, pjmedia_aud_dev_info* p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void delete(void* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dbf(void* p0);
@@ -239,7 +239,7 @@ internal partial class Module1
   /// LeaveCriticalSection must be called on the thread that entered. It releases one level of entry
   /// and only frees the lock once the count returns to zero.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -248,12 +248,12 @@ internal partial class Module1
   /// InitializeCriticalSection must run once on the struct before any EnterCriticalSection. The
   /// struct has to stay at one address while in use, which fixed-address storage provides.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
@@ -263,7 +263,7 @@ internal partial class Module1
   /// for zero to spot the last release: 1 becomes 0, and 0 is returned. Every caller must use the
   /// same int address.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int InterlockedDecrement(int* p0);
@@ -272,7 +272,7 @@ internal partial class Module1
   /// InterlockedIncrement atomically adds one and returns the new value, for example 41 becomes 42
   /// and 42 is returned. No other thread can slip in between the read and the write.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int InterlockedIncrement(int* p0);
@@ -289,7 +289,7 @@ internal partial class Module1
   /// <summary>
   /// memmove copies p2 bytes from p1 to p0 even when the two ranges overlap, and returns p0.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
@@ -302,12 +302,12 @@ internal partial class Module1
   [SuppressUnmanagedCodeSecurity]
   internal static extern uint pjmedia_aud_dev_count();
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dbg(sbyte* p0);
@@ -317,21 +317,21 @@ internal partial class Module1
   /// type with no further argument.
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe std._Lockit* dbh(std._Lockit* p0, int p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   internal static extern unsafe void dbi(std._Lockit* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dbj(sbyte* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe std.exception* dbk(std.exception* p0, std.exception* p1);
@@ -341,11 +341,11 @@ internal partial class Module1
   /// one above takes a second std.exception.
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe std.exception* dbk(std.exception* p0, sbyte** p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dbl(std.exception* p0);
@@ -354,7 +354,7 @@ internal partial class Module1
   /// MarshalAs U1 reads the result as a one-byte native C++ bool. The default four-byte Win32 BOOL
   /// would also pick up the three bytes that follow.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   [return: MarshalAs(UnmanagedType.U1)]
@@ -362,10 +362,10 @@ internal partial class Module1
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   internal static extern unsafe int dbn(std.ios_base* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe long dbo(std.ios_base* p0);
@@ -374,135 +374,135 @@ internal partial class Module1
   /// This dbo overload takes a long as well as the std.ios_base and returns a 64-bit long, where
   /// the overload above takes no extra argument.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe long dbo(std.ios_base* p0, long p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dbp(std.cm* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   internal static extern unsafe void dbq(std.cu* p0);
 
   /// <summary>
   /// p2 is passed as a one-byte bool (U1) to match a native C++ bool parameter.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dbr(std.cu* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe std.cm* dbs(std.cu* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   internal static extern unsafe void dbt(std.cw* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe std.cw* dbu(std.cw* p0);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int dbv(std.cm* p0, sbyte p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   internal static extern unsafe sbyte* dbw(std.cm* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe sbyte* dbx(std.cm* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   internal static extern unsafe sbyte* dby(std.cm* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe sbyte* dbz(std.cm* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe sbyte* dca(std.cm* p0);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dcb(std.cm* p0, int p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dcc(std.cm* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe sbyte* dcd(std.cm* p0);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dce(std.cm* p0, int p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dcf(std.cm* p0, sbyte* p1, sbyte* p2);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dcf(std.cm* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe sbyte* dcg(std.cm* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe std.cu* dch(std.cu* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe std.cw* dci(std.cw* p0, std.cm* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe std.cm* dcj(std.cm* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe std.cw* dck(std.cu* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void dcl(std.cw* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe sbyte dcm(std.cu* p0);
@@ -510,13 +510,13 @@ internal partial class Module1
   /// <summary>
   /// dcn takes no arguments and its bool result is read as one byte.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   [return: MarshalAs(UnmanagedType.U1)]
   internal static extern bool dcn();
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe long dco(std.cm* p0, sbyte* p1, long p2);
@@ -642,7 +642,7 @@ internal partial class Module1
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void pjsua_transport_config_default(pjsua_transport_config* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void dcp(std._Container_base0* p0, std._Container_base0* p1);
@@ -684,7 +684,7 @@ internal partial class Module1
   /// ldiv returns quotient and remainder together, and the quotient truncates toward zero: ldiv(17,
   /// 5) gives 3 remainder 2, and ldiv(-17, 5) gives -3 remainder -2.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern _ldiv_t ldiv(int p0, int p1);
@@ -973,7 +973,7 @@ internal partial class Module1
   /// strncmp compares at most p2 characters and stops early at a terminator: "abcX" and "abcY"
   /// compare equal when p2 is 3.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int strncmp(sbyte* p0, sbyte* p1, uint p2);
@@ -1064,7 +1064,7 @@ internal partial class Module1
 
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   internal static extern uint GetCurrentThreadId();
 
   /// <summary>
@@ -1079,7 +1079,7 @@ internal partial class Module1
   /// GetExitCodeThread writes STILL_ACTIVE, which is 259, while the thread runs. A thread that
   /// exits with 259 therefore cannot be told apart from a running one.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int GetExitCodeThread(void* p0, uint* p1);
@@ -1088,7 +1088,7 @@ internal partial class Module1
   /// OpenThread returns a handle for thread id p2 with access p0, or null on failure. A non-null
   /// handle must be closed with CloseHandle.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void* OpenThread(uint p0, int p1, uint p2);
@@ -1114,7 +1114,7 @@ internal partial class Module1
   internal static extern int pj_thread_is_registered();
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void* der(void* p0, int p1, uint p2);
 
@@ -1211,7 +1211,7 @@ internal partial class Module1
   /// strtol parses p0 in base p2 and points p1 at the first unused character: "42abc" in base 10
   /// gives 42, with p1 at 'a'.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
@@ -1244,7 +1244,7 @@ internal partial class Module1
   /// through byte first.
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern int isspace(int p0);
 
@@ -1260,7 +1260,7 @@ internal partial class Module1
   /// strncat appends at most p2 characters and always writes a terminator, so p0 needs strlen(p0) +
   /// p2 + 1 bytes.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe sbyte* strncat(sbyte* p0, sbyte* p1, uint p2);
@@ -1278,7 +1278,7 @@ internal partial class Module1
   /// have to come first.
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutClose(HWAVEOUT__* p0);
 
@@ -1286,12 +1286,12 @@ internal partial class Module1
   /// p0 is an index from 0 to waveOutGetNumDevs() minus 1, and p2 must be the size of the caps
   /// struct.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutGetDevCapsW(uint p0, tagWAVEOUTCAPSW* p1, uint p2);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int CloseHandle(void* p0);
@@ -1309,7 +1309,7 @@ internal partial class Module1
   /// COM is initialized per thread. Every successful CoInitializeEx, including the return of
   /// S_FALSE when COM is already set up, needs a CoUninitialize on the same thread.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int CoInitializeEx(void* p0, uint p1);
@@ -1320,11 +1320,11 @@ internal partial class Module1
   /// convert.
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint wcstombs(sbyte* p0, char* p1, uint p2);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint waveInClose(HWAVEIN__* p0);
@@ -1333,12 +1333,12 @@ internal partial class Module1
   /// p0 may be at most 64. With p2 false, the result is WAIT_OBJECT_0 plus the index of the
   /// signalled handle. p3 is a timeout in milliseconds.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint WaitForMultipleObjects(uint p0, void** p1, int p2, uint p3);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutMessage(HWAVEOUT__* p0, uint p1, uint p2, uint p3);
@@ -1349,7 +1349,7 @@ internal partial class Module1
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   internal static extern unsafe uint waveOutWrite(HWAVEOUT__* p0, wavehdr_tag* p1, uint p2);
 
   /// <summary>
@@ -1357,7 +1357,7 @@ internal partial class Module1
   /// signalled after SetEvent until it is reset.
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void* CreateEventW(_SECURITY_ATTRIBUTES* p0, int p1, int p2, char* p3);
 
@@ -1370,19 +1370,19 @@ internal partial class Module1
   internal static extern unsafe int pj_thread_join(pj_thread_t* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint waveInGetDevCapsW(uint p0, tagWAVEINCAPSW* p1, uint p2);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutPause(HWAVEOUT__* p0);
 
   /// <summary>
   /// CoTaskMemFree releases memory allocated by COM, and a null pointer is accepted and ignored.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe void CoTaskMemFree(void* p0);
@@ -1391,12 +1391,12 @@ internal partial class Module1
   /// The low word of the result holds the left channel volume and the high word the right, each
   /// from 0 to 0xFFFF.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutGetVolume(HWAVEOUT__* p0, uint* p1);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutRestart(HWAVEOUT__* p0);
@@ -1405,14 +1405,14 @@ internal partial class Module1
   /// waveOutReset stops playback and marks every queued buffer done, which lets them be unprepared
   /// before waveOutClose.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint waveOutReset(HWAVEOUT__* p0);
 
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   internal static extern unsafe uint waveInPrepareHeader(HWAVEIN__* p0, wavehdr_tag* p1, uint p2);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1420,7 +1420,7 @@ internal partial class Module1
   internal static extern unsafe int pj_thread_destroy(pj_thread_t* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int SetThreadPriority(void* p0, int p1);
 
@@ -1428,7 +1428,7 @@ internal partial class Module1
   /// PropVariantClear frees what the variant owns and leaves it empty, so it must not be freed a
   /// second time.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int PropVariantClear(tagPROPVARIANT* p0);
@@ -1439,14 +1439,14 @@ internal partial class Module1
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   internal static extern unsafe uint waveInOpen(HWAVEIN__** p0, uint p1, tWAVEFORMATEX* p2, uint p3, uint p4, uint p5);
 
   /// <summary>
   /// strncpy adds no terminator when the source fills p2: copying "abcdef" with p2 = 4 leaves
   /// "abcd" with no null, and shorter sources are padded with nulls.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe sbyte* strncpy(sbyte* p0, sbyte* p1, uint p2);
@@ -1455,7 +1455,7 @@ internal partial class Module1
   /// The low word sets the left channel and the high word the right, so half volume on both is
   /// 0x80008000. A device without separate channel volume uses only the low word.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutSetVolume(HWAVEOUT__* p0, uint p1);
@@ -1465,7 +1465,7 @@ internal partial class Module1
   /// buffers are queued.
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint waveInAddBuffer(HWAVEIN__* p0, wavehdr_tag* p1, uint p2);
 
@@ -1473,12 +1473,12 @@ internal partial class Module1
   /// waveInReset stops recording and returns every queued buffer marked done, so they can be
   /// unprepared.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveInReset(HWAVEIN__* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern uint waveInGetNumDevs();
@@ -1487,7 +1487,7 @@ internal partial class Module1
   /// waveOutUnprepareHeader fails while the buffer is still playing; reset or wait for its done
   /// flag first.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutUnprepareHeader(HWAVEOUT__* p0, wavehdr_tag* p1, uint p2);
@@ -1496,7 +1496,7 @@ internal partial class Module1
   /// GetCurrentThread returns a pseudo-handle that means the current thread wherever it is used. It
   /// needs no CloseHandle and cannot name this thread from another one.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void* GetCurrentThread();
@@ -1505,11 +1505,11 @@ internal partial class Module1
   /// SetEvent signals the event. A thread blocked in WaitForMultipleObjects on it then wakes up.
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int SetEvent(void* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveInUnprepareHeader(HWAVEIN__* p0, wavehdr_tag* p1, uint p2);
@@ -1523,34 +1523,34 @@ internal partial class Module1
   /// </summary>
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   internal static extern void CoUninitialize();
 
   /// <summary>
   /// waveOutOpen writes the handle to p0 for device p1 in format p2. It must be closed with
   /// waveOutClose.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe uint waveOutOpen(HWAVEOUT__** p0, uint p1, tWAVEFORMATEX* p2, uint p3, uint p4, uint p5);
 
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   internal static extern uint waveOutGetNumDevs();
 
   /// <summary>
   /// CoCreateInstance writes an interface pointer to p4. That pointer needs one Release when it is
   /// no longer used.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveOutPrepareHeader(HWAVEOUT__* p0, wavehdr_tag* p1, uint p2);
 
@@ -1562,7 +1562,7 @@ internal partial class Module1
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe sbyte* pj_unicode_to_ansi(char* p0, int p1, sbyte* p2, int p3);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveInStop(HWAVEIN__* p0);
@@ -1571,22 +1571,22 @@ internal partial class Module1
   /// waveInStart begins filling queued buffers. waveInStop halts recording, but buffers stay queued
   /// until waveInReset.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveInStart(HWAVEIN__* p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe uint waveInMessage(HWAVEIN__* p0, uint p1, uint p2, uint p3);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern int putchar(int p0);
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern unsafe int fflush(_iobuf* p0);
@@ -1595,7 +1595,7 @@ internal partial class Module1
   /// __iob_func returns the C runtime's stream array, so stdout is its second element when passed
   /// to fflush.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe _iobuf* __iob_func();
@@ -1604,7 +1604,7 @@ internal partial class Module1
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe void* _getFiberPtrId();
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void _amsg_exit(int p0);
@@ -1620,7 +1620,7 @@ internal partial class Module1
   /// <summary>
   /// Sleep pauses for p0 milliseconds, and Sleep(0) gives up the rest of the time slice.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void Sleep(uint p0);
@@ -1628,12 +1628,12 @@ internal partial class Module1
   /// <summary>
   /// _cexit runs registered exit handlers and flushes streams without ending the process.
   /// </summary>
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void _cexit();
 
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -1642,7 +1642,7 @@ internal partial class Module1
   /// terminate ends the process abnormally and never returns.
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [DllImport("DorneRen.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   internal static extern void terminate();
 }

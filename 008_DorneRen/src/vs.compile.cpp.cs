@@ -405,7 +405,7 @@ internal partial class Module1
     {
         // Frees the pointer held in the second word of the object at offset 4. The object's own
         // memory is not freed.
-        delete(*(int*)((System.IntPtr) _This + 4));
+        delete((void*)*(int*)((System.IntPtr) _This + 4));
     }
 
     internal static unsafe std.ki* InitListAllocator(std.ki* _This)
@@ -415,7 +415,7 @@ internal partial class Module1
 
     internal static unsafe void FreeMapBuffer(std.kf* _This)
     {
-        delete(*(int*)((System.IntPtr) _This + 4));
+        delete((void*)*(int*)((System.IntPtr) _This + 4));
     }
 
     internal static unsafe std.kl* InitMapAllocator(std.kl* _This)
@@ -491,7 +491,7 @@ internal partial class Module1
         // A pj_str_t holds its data pointer at offset 0 and its length at offset 4. The search is
         // bounded by that stored length rather than a terminator, since PJSIP strings need not be
         // null-terminated.
-        return (sbyte*) der(*(int*)str, chr, len);
+        return (sbyte*) der((void*)*(int*)str, chr, len);
     }
 
     /// <summary>
@@ -659,9 +659,9 @@ internal partial class Module1
         // The pool pointer at offset 8 is saved before the field is zeroed, so it can still be
         // released after the pool at offset 12 goes first. Always returns 0.
         int j = *(int*)((System.IntPtr) f + 8);
-        pj_pool_release(*(int*)((System.IntPtr) f + 12));
+        pj_pool_release((pj_pool_t*)*(int*)((System.IntPtr) f + 12));
         *(int*)((System.IntPtr) f + 8) = 0;
-        pj_pool_release(j);
+        pj_pool_release((pj_pool_t*)j);
         return (int) 0u;
     }
 
@@ -701,7 +701,7 @@ internal partial class Module1
                     level = vol * 65535u / 100u;
                     // The level goes into both the low and high 16-bit halves, setting left and
                     // right channels alike. A request of 100 becomes 0xFFFFFFFF.
-                    res = waveOutSetVolume(hWaveOut, level << 16 | level);
+                    res = waveOutSetVolume((HWAVEOUT__*)hWaveOut, level << 16 | level);
                     if (res == 0u)
                         j = 0u;
                     else
@@ -735,9 +735,9 @@ internal partial class Module1
         {
             // The event at offset 228 is set before the thread at 224 is joined. The event is
             // closed only after the join, so it stays valid while the thread can still use it.
-            SetEvent(*(int*)((System.IntPtr) strm + 228));
-            pj_thread_join(*(int*)((System.IntPtr) strm + 224));
-            pj_thread_destroy(*(int*)((System.IntPtr) strm + 224));
+            SetEvent((void*)*(int*)((System.IntPtr) strm + 228));
+            pj_thread_join((pj_thread_t*)*(int*)((System.IntPtr) strm + 224));
+            pj_thread_destroy((pj_thread_t*)*(int*)((System.IntPtr) strm + 224));
             *(int*)((System.IntPtr) strm + 224) = 0;
         }
 
@@ -750,7 +750,7 @@ internal partial class Module1
         int h = *(int*)((System.IntPtr) strm + 228);
         if (h != 0)
         {
-            CloseHandle(h);
+            CloseHandle((void*)h);
             *(int*)((System.IntPtr) strm + 228) = 0;
         }
 
@@ -759,7 +759,7 @@ internal partial class Module1
         {
             // waveOutReset runs before unpreparing, so every queued buffer is handed back before
             // its header is unprepared.
-            waveOutReset(m);
+            waveOutReset((HWAVEOUT__*)m);
             i = 0u;
             // The buffer count at offset 152 is shared by output and input. The output header
             // array pointer is at offset 140.
@@ -771,7 +771,7 @@ internal partial class Module1
                 {
                     // Headers are 32 bytes apart, so header i is at base + 32*i. The third header
                     // (i = 2) is at base + 64.
-                    waveOutUnprepareHeader(*(int*)((System.IntPtr) strm + 136), d + *(int*)s_1, 32u);
+                    waveOutUnprepareHeader((HWAVEOUT__*)*(int*)((System.IntPtr) strm + 136), (wavehdr_tag*)(d + *(int*)s_1), 32u);
                     i = i + 1u;
                     d = (int) 32u + d;
                 }
@@ -779,7 +779,7 @@ internal partial class Module1
             }
 
             // The device is closed only after every header is unprepared.
-            waveOutClose(*(int*)((System.IntPtr) strm + 136));
+            waveOutClose((HWAVEOUT__*)*(int*)((System.IntPtr) strm + 136));
             *(int*)((System.IntPtr) strm + 136) = 0;
         }
 
@@ -787,7 +787,7 @@ internal partial class Module1
         if (n != 0u)
         {
             // Closes the output-side event handle at offset 144.
-            CloseHandle(n);
+            CloseHandle((void*)n);
             *(int*)((System.IntPtr) strm + 144) = 0;
         }
 
@@ -797,7 +797,7 @@ internal partial class Module1
         {
             // Same reset, unprepare and close sequence for the input device at offset 168, using
             // the header array at offset 172.
-            waveInReset(m);
+            waveInReset((HWAVEIN__*)m);
             i_2 = 0u;
             if (0u < (uint) *(int*)((System.IntPtr) strm + 152))
             {
@@ -805,14 +805,14 @@ internal partial class Module1
                 j = 0;
                 do
                 {
-                    waveInUnprepareHeader(*(int*)((System.IntPtr) strm + 168), j + *(int*)ss_1, 32u);
+                    waveInUnprepareHeader((HWAVEIN__*)*(int*)((System.IntPtr) strm + 168), (wavehdr_tag*)(j + *(int*)ss_1), 32u);
                     i_2 = i_2 + 1u;
                     j = (int) 32u + j;
                 }
                 while (i_2 < (uint) *(int*)((System.IntPtr) strm + 152));
             }
 
-            waveInClose(*(int*)((System.IntPtr) strm + 168));
+            waveInClose((HWAVEIN__*)*(int*)((System.IntPtr) strm + 168));
             *(int*)((System.IntPtr) strm + 168) = 0;
         }
 
@@ -820,12 +820,12 @@ internal partial class Module1
         if (f != 0u)
         {
             // Closes the input-side event handle at offset 176.
-            CloseHandle(f);
+            CloseHandle((void*)f);
             *(int*)((System.IntPtr) strm + 176) = 0;
         }
 
         // The pool at offset 120 is released last, and the stream is not read after this call.
-        pj_pool_release(*(int*)((System.IntPtr) strm + 120));
+        pj_pool_release((pj_pool_t*)*(int*)((System.IntPtr) strm + 120));
         return (int) 0u;
     }
 
@@ -1080,7 +1080,7 @@ internal partial class Module1
                 while (cur != _Last);
             }
 
-            delete(*(int*)_This);
+            delete((void*)*(int*)_This);
         }
 
         *(int*)_This = (int) 0u;

@@ -1,0 +1,6 @@
+namespace DorneRen
+{
+    public class OBLEREXCall
+    {
+    }
+}
