@@ -35,7 +35,7 @@ namespace MyPhoneCTI
         {
             switch (reg.Action)
             {
-                case MyPhone.Notifications.ActionType.deactivated:
+                case MyPhone.Notifications.ActionType.Deleted:
                     {
                         CTIDev dev = null;
                         if (_devices.TryGetValue(reg.Id.Value, out dev))
@@ -45,7 +45,7 @@ namespace MyPhoneCTI
                         }
                     }
                     break;
-                case MyPhone.Notifications.ActionType.enumerate:
+                case MyPhone.Notifications.ActionType.FullUpdate:
                     {
                         if (!_devices.ContainsKey(reg.Id.Value))
                         {

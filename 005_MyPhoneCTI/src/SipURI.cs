@@ -38,7 +38,7 @@ namespace MyPhoneCTI
                     Host = uri.Substring(0, idx);
                     if (uri[idx] == ':')
                     {
-                        UInt16.TryParse(uri.Substring(idx + 1), out Port);
+                        UInt16.TryParse(uri.Substring(idx + 1).Split(';', '>')[0], out Port);
                     }
                 }
                 else
