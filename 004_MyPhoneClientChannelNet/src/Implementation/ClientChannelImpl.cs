@@ -395,7 +395,6 @@ namespace MyPhoneClientChannelNet.Implementation
             try
             {
                 byte[] notifBuffer = new byte[1024 * 256];
-                StreamReader reader = new StreamReader(notificationStream);
                 while (notificationStream != null && notificationStream.CanRead)
                 {
                     if (!isAuthenticated)
@@ -403,7 +402,7 @@ namespace MyPhoneClientChannelNet.Implementation
                         break;
                     }
 
-                    string smsg = reader.ReadLine();
+                    string smsg = ReadLine(notificationStream);
                     if (smsg == null)
                         break;
                     notifChannelBytesReceived += smsg.Length + 2/*CR/LF bytes*/;
@@ -474,6 +473,17 @@ namespace MyPhoneClientChannelNet.Implementation
                 notificationStream = null;
                 OnDisconnected();
             }
+        }
+
+        // Reads one CR/LF-ended line byte by byte from the stream the payload comes from, so no
+        // read-ahead takes payload bytes; null at end of stream.
+        private static string ReadLine(Stream s)
+        {
+            var line = new StringBuilder();
+            int b;
+            while ((b = s.ReadByte()) >= 0 && b != '\n')
+                if (b != '\r') line.Append((char)b);
+            return b < 0 && line.Length == 0 ? null : line.ToString();
         }
 
         public virtual void Dispose()

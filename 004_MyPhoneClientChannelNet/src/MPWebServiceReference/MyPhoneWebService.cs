@@ -73,17 +73,6 @@ namespace MyPhoneClientChannelNet.MPWebServiceReference {
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public interface MPWebServiceSoap
-    {
-
-        // CODEGEN: Generating message contract since the operation Call is neither RPC nor document wrapped.
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-        [System.ServiceModel.OperationContractAttribute(Action="http://brivolia.com/webservices/Call", ReplyAction="*")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        MyPhoneClientChannelNet.MPWebServiceReference.CallResponse Call(MyPhoneClientChannelNet.MPWebServiceReference.CallRequest request);
-    }
-
     [DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class MPWebServiceSoapClient : System.ServiceModel.ClientBase<MyPhoneClientChannelNet.MPWebServiceReference.MPWebServiceSoap>, MyPhoneClientChannelNet.MPWebServiceReference.MPWebServiceSoap {

@@ -166,9 +166,9 @@ namespace MyPhoneClientChannelNet.PublicAPI
 
                     foreach (GroupMember gmUpd in groupUpd.Members.Items)
                     {
-                        if (gmUpd.Action == ActionType.Add ||
-                            gmUpd.Action == ActionType.AddOrUpdate ||
-                            gmUpd.Action == ActionType.Update)
+                        if (gmUpd.Action == ActionType.FullUpdate ||
+                            gmUpd.Action == ActionType.Inserted ||
+                            gmUpd.Action == ActionType.Updated)
                         {
                             // An update without either name part does not change the display name,
                             // so no re-registration is needed.
@@ -187,7 +187,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                                 continue;
                             }
                         }
-                        if (gmUpd.Action == ActionType.Remove)
+                        if (gmUpd.Action == ActionType.Deleted)
                         {
                             var gmOld = groupOld.Members.Items.Find(x => x.Id == gmUpd.Id);
                             if (gmOld != null)

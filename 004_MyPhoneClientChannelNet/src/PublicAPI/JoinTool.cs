@@ -18,7 +18,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
             PropertyInfo actionPro = obj.GetType().GetProperty("Action", BindingFlags.Public | BindingFlags.Instance);
 
             if (actionPro == null)
-                return ActionType.Add;
+                return ActionType.FullUpdate;
 
             return (ActionType)actionPro.GetValue(obj, null);
         }
@@ -53,11 +53,11 @@ namespace MyPhoneClientChannelNet.PublicAPI
         /// </summary>
         public static void Merge<T>(ref T my, T with) where T : class, IExtensible
         {
-            if (with.Action() == ActionType.Add)
+            if (with.Action() == ActionType.FullUpdate)
             {
                 my = Serializer.DeepClone(with);
             }
-            else if (with.Action() == ActionType.Update) {
+            else if (with.Action() == ActionType.Updated) {
                 // update properties
                 PropertyInfo[] properties = with.GetType().GetProperties();
                 foreach (PropertyInfo pro in properties)
@@ -130,9 +130,9 @@ namespace MyPhoneClientChannelNet.PublicAPI
                                     // actions are ignored.
                                     switch (exl.Action())
                                     {
-                                        case ActionType.Add:
-                                        case ActionType.AddOrUpdate:
-                                        case ActionType.Update:
+                                        case ActionType.FullUpdate:
+                                        case ActionType.Inserted:
+                                        case ActionType.Updated:
                                             // apend to old list
                                             if (old == null)
                                                 dict[id] = Serializer.DeepClone(exl);
@@ -142,7 +142,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                                             }
                                             break;
 
-                                        case ActionType.Remove:
+                                        case ActionType.Deleted:
                                             if (old != null) {
                                                 dict.Remove(id);
                                             }

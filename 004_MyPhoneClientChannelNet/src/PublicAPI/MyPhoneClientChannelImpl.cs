@@ -10,6 +10,7 @@ using MyPhoneClientChannelNet.Interfaces;
 using ProtoBuf;
 using MyPhone.Notifications;
 using System.Xml.Linq;
+using DateTime = System.DateTime;
 
 namespace MyPhoneClientChannelNet.PublicAPI
 {
@@ -54,7 +55,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
 
         private void ProcessExtensionsChanged(ResponseExtensionsChanged msg)
         {
-            if (msg.Update.Action == ActionType.ACTION_REMOVE)
+            if (msg.Update.Action == ActionType.Deleted)
             {
                 var idx = allExtensions.FindIndex(x => x.Id.Equals(msg.Update.Id));
                 if (idx >= 0)
@@ -64,19 +65,19 @@ namespace MyPhoneClientChannelNet.PublicAPI
                     lock (syncAllPhonebookContacts)
                     {
                         allPhonebookContacts.RemoveAll(
-                            x => x.ContactType == ContactType.TYPE_EXTENSION &&
+                            x => x.ContactType == ContactType.LocalUser &&
                                 x.Id == msg.Update.Id
                         );
                     }
                 }
             }
-            else if (msg.Update.Action == ActionType.UPDATE_TYPE_FULL)
+            else if (msg.Update.Action == ActionType.FullUpdate)
             {
                 ExtensionInfo ce = new ExtensionInfo
                 {
                     Id = msg.Update.Id,
                     Type = msg.Type,
-                    Action = ActionType.UPDATE_TYPE_FULL,
+                    Action = ActionType.FullUpdate,
                     Number = msg.Update.ExtensionNumber,
                     FirstName = msg.Update.FirstName,
                     LastName = msg.Update.LastName,
@@ -102,7 +103,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                     // Extensions appear in the phonebook list too, as contacts of extension type
                     // with the same Id. Phonebook contacts with the same Id are a separate entry
                     // and are not matched here.
-                    var idxc = allPhonebookContacts.FindIndex(x => x.ContactType == ContactType.TYPE_EXTENSION && x.Id.Equals(msg.Update.Id));
+                    var idxc = allPhonebookContacts.FindIndex(x => x.ContactType == ContactType.LocalUser && x.Id.Equals(msg.Update.Id));
                     if (idxc >= 0)
                     {
                         // re-sort if the number changes
@@ -124,22 +125,22 @@ namespace MyPhoneClientChannelNet.PublicAPI
 
             lock (syncAllPhonebookContacts)
             {
-                if (msg.Update.Action == ActionType.ACTION_REMOVE)
+                if (msg.Update.Action == ActionType.Deleted)
                 {
                     // Extension entries are skipped because they are kept in step by extension
                     // events, not by phonebook events.
-                    var idx = allPhonebookContacts.FindIndex(x => x.ContactType != ContactType.TYPE_EXTENSION && x.Id.Equals(msg.Update.Id));
+                    var idx = allPhonebookContacts.FindIndex(x => x.ContactType != ContactType.LocalUser && x.Id.Equals(msg.Update.Id));
                     if (idx >= 0)
                     {
                         contactDb.RemoveContact(allPhonebookContacts[idx]);
                         allPhonebookContacts.RemoveAt(idx);
                     }
                 }
-                else if (msg.Update.Action == ActionType.UPDATE_TYPE_FULL)
+                else if (msg.Update.Action == ActionType.FullUpdate)
                 {
                     var ce = Serializer.DeepClone(msg.Update);
 
-                    var idx = allPhonebookContacts.FindIndex(x => x.ContactType != ContactType.TYPE_EXTENSION && x.Id.Equals(msg.Update.Id));
+                    var idx = allPhonebookContacts.FindIndex(x => x.ContactType != ContactType.LocalUser && x.Id.Equals(msg.Update.Id));
                     if (idx >= 0)
                     {
                         contactDb.RemoveContact(allPhonebookContacts[idx]);
@@ -194,7 +195,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
             {
                 base.OnServerEvent(message);
                 var _parkings = message as Parkings;
-                if (_parkings.Action == ActionType.UPDATE_TYPE_FULL)
+                if (_parkings.Action == ActionType.FullUpdate)
                     parkings = Serializer.DeepClone(_parkings);
                 else if (parkings != null)
                     JoinTool.Merge(ref parkings, _parkings);
@@ -214,7 +215,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 MyExtensionInfo _myInfo = message as MyExtensionInfo;
                 // The first full snapshot is only cached, not forwarded, because the connected
                 // event announces it; later full snapshots are forwarded as changes.
-                if (_myInfo.Action == ActionType.UPDATE_TYPE_FULL)
+                if (_myInfo.Action == ActionType.FullUpdate)
                 {
                     if (myInfo != null)
                         base.OnServerEvent(_myInfo);
@@ -230,7 +231,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 // A group is local when flagged as from the local system or when it has no bridge
                 // number. Only a full update of a local group replaces the cache; everything else
                 // goes through PartialUpdate.
-                if (group.Action == ActionType.UPDATE_TYPE_FULL && ((group.FromLocalPbx.HasValue && group.FromLocalPbx.Value) || String.IsNullOrEmpty(group.BridgeNumber)))
+                if (group.Action == ActionType.FullUpdate && ((group.FromLocalPbx.HasValue && group.FromLocalPbx.Value) || String.IsNullOrEmpty(group.BridgeNumber)))
                 {
                     if (localGroups != null)
                         base.OnServerEvent(group);
@@ -254,7 +255,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 // load the shared settings
                 RequestGetFile reqSettings = new RequestGetFile
                 {
-                    Folder = UsersFolder.UF_SHARED_SETTINGS_FOLDER
+                    Folder = UsersFolder.ConfigurationFolder
                 };
                 ParseConfig(Request(reqSettings) as ResponseFile);
 
@@ -283,7 +284,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 if (localGroups == null)
                     return;
 
-                if (a.Action == ActionType.ACTION_REMOVE || (a.IsAllowed.HasValue && !a.IsAllowed.Value))
+                if (a.Action == ActionType.Deleted || (a.IsAllowed.HasValue && !a.IsAllowed.Value))
                     localGroups = null;
                 else
                 {
@@ -298,7 +299,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 var group = remoteGroups.Find((x) => x.BridgeNumber.Equals(a.BridgeNumber));
                 if (group == null)
                 {
-                    if (a.Action == ActionType.UPDATE_TYPE_FULL && (!a.IsAllowed.HasValue || a.IsAllowed.Value))
+                    if (a.Action == ActionType.FullUpdate && (!a.IsAllowed.HasValue || a.IsAllowed.Value))
                     {
                         base.OnServerEvent(a);
                         lock (syncRemGrp)
@@ -306,7 +307,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                         contactDb.AddGroups(a);
                     }
                 }
-                else if (a.Action == ActionType.ACTION_REMOVE || (a.IsAllowed.HasValue && !a.IsAllowed.Value))
+                else if (a.Action == ActionType.Deleted || (a.IsAllowed.HasValue && !a.IsAllowed.Value))
                 {
                     base.OnServerEvent(a);
                     lock (syncRemGrp)
@@ -385,19 +386,19 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 lock (syncAllPhonebookContacts)
                 {
                     // first remove contacts (again for sake of safety)
-                    allPhonebookContacts.RemoveAll(x => x.ContactType == ContactType.TYPE_EXTENSION);
+                    allPhonebookContacts.RemoveAll(x => x.ContactType == ContactType.LocalUser);
 
                     // add new entries for contacts
-                    foreach (var it in allExtensions.Where(x => x.Type == DnType.DNT_EXTENSION))
+                    foreach (var it in allExtensions.Where(x => x.Type == DnType.Extension))
                         allPhonebookContacts.Add(new Contact
                         {
-                            Action = ActionType.UPDATE_TYPE_FULL,
+                            Action = ActionType.FullUpdate,
                             Id = it.Id,
                             FirstName = it.FirstName,
                             LastName = it.LastName,
                             Number = it.MobileNumber,
                             ExtensionNumber = it.Number,
-                            ContactType = ContactType.TYPE_EXTENSION,
+                            ContactType = ContactType.LocalUser,
                             AddressNumberOrData5 = it.EmailAddress
                         });
                     allPhonebookContacts.Sort((c1, c2) => { return String.Compare(c1.Number, c2.Number); });
@@ -421,13 +422,13 @@ namespace MyPhoneClientChannelNet.PublicAPI
             {
                 // remove old contacts from phonebook
                 foreach (var c in allPhonebookContacts)
-                    if (c.ContactType != ContactType.TYPE_EXTENSION)
+                    if (c.ContactType != ContactType.LocalUser)
                         contactDb.RemoveContact(c);
 
                 allPhonebookContacts = resContacts.Entries.OrderBy(x => x.Number).ToList();
 
                 foreach (var c in allPhonebookContacts)
-                    if (c.ContactType != ContactType.TYPE_EXTENSION)
+                    if (c.ContactType != ContactType.LocalUser)
                         contactDb.AddContact(c);
             }
         }
@@ -507,7 +508,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
         {
             RequestPutFile putReq = new RequestPutFile 
             { 
-                Folder = UsersFolder.UF_SHARED_SETTINGS_FOLDER,
+                Folder = UsersFolder.ConfigurationFolder,
                 Content = Encoding.UTF8.GetBytes(settings.ToString(SaveOptions.None))
             };
             IExtensible resp = Request(putReq);
