@@ -90,6 +90,16 @@ namespace Softphone.Tests
             Assert.Throws<InvalidOperationException>(() => ch.Request(new RequestServerTime()));
         }
 
+        [Fact]
+        public void ReconnectLogsInAgainWhileConnected()
+        {
+            var ch = Connected();
+            string session = ch.SessionId;
+            Assert.True(ch.Reconnect());
+            Assert.NotEqual(session, ch.SessionId);
+            Assert.True(ch.IsConnected);
+        }
+
         // The stand-in writes each length line and its payload in one chunk.
         [Fact]
         public void StreamFramingHoldsWhenLengthLineAndPayloadComeInOneChunk()
