@@ -23,7 +23,7 @@ namespace _obdeLix
             internal UdpClient _udp_client;
             internal byte[] _payload;
             internal IPEndPoint _remote_ep;
-            internal WaitHandle _handle;
+            internal ManualResetEvent _handle;
         }
 
 
@@ -141,6 +141,7 @@ namespace _obdeLix
         {
             UdpListen ul = (UdpListen)res.AsyncState;
             ul._payload = ul._udp_client.EndReceive(res, ref ul._remote_ep);
+            ul._handle.Set();
         }
 
         private void WaitingThread()
@@ -167,8 +168,8 @@ namespace _obdeLix
                             ul._payload = null;
                             _listening.Add(ul);
 
-                            IAsyncResult ar = ul._udp_client.BeginReceive(GotProvisionMessage, ul);
-                            ul._handle = ar.AsyncWaitHandle;
+                            ul._handle = new ManualResetEvent(false);
+                            ul._udp_client.BeginReceive(GotProvisionMessage, ul);
                             waiters.Add(ul._handle);
                         }
                 }
@@ -226,8 +227,9 @@ namespace _obdeLix
                             }
                         }
 
-                        IAsyncResult ar = ul._udp_client.BeginReceive(GotProvisionMessage, ul);
-                        waiters.Add(ar.AsyncWaitHandle);
+                        ul._handle.Reset();
+                        ul._udp_client.BeginReceive(GotProvisionMessage, ul);
+                        waiters.Add(ul._handle);
                     }
                     else
                         waiters.Add(ul._handle);

@@ -25,8 +25,9 @@ namespace Softphone.Tests
             {
                 prov.SendRequest();
                 Assert.True(found.WaitOne(5000));
-                Assert.True(SpinWait.SpinUntil(() => { lock (server.Received) return server.Received.Any(m => m.StartsWith("SIP/2.0 200 OK") && m.Contains("CSeq: 2 NOTIFY")); }, 5000));
-                Assert.True(SpinWait.SpinUntil(() => { lock (profiles) return profiles.Count > 0; }, 5000));
+                // every NOTIFY (one per interface that sent a SUBSCRIBE) is answered and leads to a profile
+                Assert.True(SpinWait.SpinUntil(() => { lock (server.Received) return server.Received.Count(m => m.StartsWith("SIP/2.0 200 OK") && m.Contains("CSeq: 2 NOTIFY")) == server.Received.Count(m => m.StartsWith("SUBSCRIBE ")); }, 5000));
+                Assert.True(SpinWait.SpinUntil(() => { lock (profiles) lock (server.Received) return profiles.Count == server.Received.Count(m => m.StartsWith("SUBSCRIBE ")); }, 5000));
                 lock (profiles)
                 {
                     Assert.Equal("101", profiles[0].Extension);
