@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
 using SOLLAVEX.CallTriggerCmd;
 using Xunit;
 
@@ -32,9 +33,7 @@ namespace Softphone.Tests
         {
             int port = FreePort();
             Hashtable properties = new Hashtable { ["name"] = "CallTriggerCmdTests", ["port"] = port, ["bindTo"] = "127.0.0.1" };
-            // TcpChannel by name: the tests project does not reference System.Runtime.Remoting
-            Type tcpChannel = Type.GetType("System.Runtime.Remoting.Channels.Tcp.TcpChannel, System.Runtime.Remoting, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
-            ChannelServices.RegisterChannel((IChannel)Activator.CreateInstance(tcpChannel, properties, null, null), false);
+            ChannelServices.RegisterChannel(new TcpChannel(properties, null, null), false);
             RemotingServices.Marshal(new RecordingProvider(), "CallTriggerCmdServiceProvider");
             return "tcp://127.0.0.1:" + port;
         }

@@ -1,4 +1,5 @@
 using System;
+using EndpointAddress = System.ServiceModel.EndpointAddress;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
@@ -18,8 +19,6 @@ namespace Softphone.Tests
     [Collection("MessageFactory")]
     public class MyPhoneClientChannelTests : IDisposable
     {
-        // EndpointAddress by name: the tests project does not reference System.ServiceModel
-        static readonly Type EndpointAddress = Type.GetType("System.ServiceModel.EndpointAddress, System.ServiceModel, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", true);
         static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "phoneserver.xml");
         PhoneServer server;
         IClientChannel channel;
@@ -43,18 +42,18 @@ namespace Softphone.Tests
             }
         }
 
-        T Channel<T>(string factoryMethod, PhoneServer s = null) where T : class, IClientChannel
+        T Channel<T>(Func<EndpointAddress, T> create, PhoneServer s = null) where T : class, IClientChannel
         {
             server = s ?? new PhoneServer(Data, FreePort());
             server.Start();
-            var address = Activator.CreateInstance(EndpointAddress, server.Url);
-            channel = (T)typeof(ClientChannelFactory).GetMethod(factoryMethod, new[] { EndpointAddress }).Invoke(null, new[] { address });
-            return (T)channel;
+            T ch = create(new EndpointAddress(server.Url));
+            channel = ch;
+            return ch;
         }
 
         IMyPhoneClientChannel Connected(PhoneServer s = null)
         {
-            var ch = Channel<IMyPhoneClientChannel>("CreateExtendedChannel", s);
+            var ch = Channel<IMyPhoneClientChannel>(ClientChannelFactory.CreateExtendedChannel, s);
             var connected = new ManualResetEvent(false);
             ch.Connected += (o, e) => connected.Set();
             Assert.True(ch.Login("101", "secret101").IsAuthenticated);
@@ -84,7 +83,7 @@ namespace Softphone.Tests
         [Fact]
         public void WrongPasswordIsRefusedAndRequestsThrow()
         {
-            var ch = Channel<IClientChannel>("CreateChannel");
+            var ch = Channel<IClientChannel>(ClientChannelFactory.CreateChannel);
             Assert.False(ch.Login("101", "wrong").IsAuthenticated);
             Assert.False(ch.IsAuthenticated);
             Assert.Throws<InvalidOperationException>(() => ch.Request(new RequestServerTime()));
@@ -104,7 +103,7 @@ namespace Softphone.Tests
         [Fact]
         public void StreamFramingHoldsWhenLengthLineAndPayloadComeInOneChunk()
         {
-            var ch = Channel<IClientChannel>("CreateChannel");
+            var ch = Channel<IClientChannel>(ClientChannelFactory.CreateChannel);
             var events = new BlockingCollection<IExtensible>();
             var disconnected = new ManualResetEvent(false);
             ch.ServerEvent += (o, m) => events.Add(m);
