@@ -85,6 +85,11 @@ namespace MyPhoneCTI
         #region -- Public Members --
         internal void OnAccessTerminated()
         {
+            var dev = _dev as UniversalPhoneDevice;
+            if (dev != null)
+            {
+                dev.OnAccessTerminated();
+            }
         }
 
         internal void Update(MyPhone.Notifications.Registration reg, XmlDocument defs)

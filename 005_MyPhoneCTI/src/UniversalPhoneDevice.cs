@@ -249,6 +249,14 @@ namespace MyPhoneCTI
             add { lock (this) { _unregistered += value; } }
             remove { lock (this) { _unregistered -= value; } }
         }
+
+        internal void OnAccessTerminated()
+        {
+            if (_unregistered != null)
+            {
+                _unregistered();
+            }
+        }
         #endregion
 
         #region -- PhoneDevice Members --

@@ -79,7 +79,10 @@ namespace Softphone.Tests
             var cti = new CommandCTI();
             cti.Initialize(Shipped);
             PhoneDevice first = Register(cti, ActionType.FullUpdate, 3, "DeskPhone 1.0", "sip:103@127.0.0.1");
+            int unregistered = 0;
+            first.OnUnregistered += () => unregistered++;
             Register(cti, ActionType.Deleted, 3, null, null);
+            Assert.Equal(1, unregistered);
             PhoneDevice next = Register(cti, ActionType.FullUpdate, 3, "DeskPhone 1.0", "sip:104@127.0.0.2");
             Assert.NotSame(first, next);
             Assert.Equal("DeskPhone 1.0 104 @ 127.0.0.2", next.ToString());
