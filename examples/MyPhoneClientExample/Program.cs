@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Xml.Linq;
@@ -23,6 +24,12 @@ class Program
             Console.WriteLine("extension {0}: {1}", x.Number, x.GetDisplayName());
         foreach (var c in channel.AllPhonebookContacts)
             Console.WriteLine("phonebook {0} {1}: {2}", c.Number, c.ExtensionNumber, c.GetDisplayName());
+        foreach (var r in channel.RemoteGroups)
+            foreach (var g in r.Items)
+                Console.WriteLine("remote group {0} of {1} (bridge {2}, prefix {3}): {4}", g.Name, r.RemotePbx, r.BridgeNumber, r.Prefix,
+                    string.Join(", ", g.Members.Items.Select(m => r.Prefix + m.ExtensionNumber + " " + channel.LookupContactName(r.Prefix + m.ExtensionNumber, "unknown"))));
+        foreach (var p in channel.Parkings.Items)
+            Console.WriteLine("parking {0}: {1}", p.Number, p.Name);
         Console.WriteLine("+4930111222 is {0}", channel.LookupContactName("+4930111222", "unknown"));
         Console.WriteLine("settings: {0}", channel.MySettings.ToString(SaveOptions.DisableFormatting));
         channel.MySettings.Root.SetElementValue("lastrun", DateTime.UtcNow.ToString("s"));

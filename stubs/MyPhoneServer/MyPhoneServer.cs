@@ -229,20 +229,35 @@ namespace MyPhoneServer
             return new ResponseAcknowledge { Success = true };
         }
 
-        // Answers with my info, then pushes it and the local groups as full updates on the stream.
+        // A group of the data file; member gives the element that holds each member's number, names and mobile.
+        static Group ToGroup(XmlElement g, Func<XmlElement, XmlElement> member)
+        {
+            var group = new Group { Action = ActionType.FullUpdate, Id = int.Parse(g.GetAttribute("id")), Name = A(g, "name"), Members = new GroupMembers { Action = ActionType.FullUpdate } };
+            foreach (var e in g.SelectNodes("member").Cast<XmlElement>().Select(member))
+                group.Members.Items.Add(new GroupMember { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), ExtensionNumber = A(e, "number"),
+                    FirstName = A(e, "first"), LastName = A(e, "last"), MobileNumber = A(e, "mobile") });
+            return group;
+        }
+
+        // Answers with my info, then pushes it, the remote groups, the parkings and the local groups as full updates
+        // on the stream; the local groups last, since the client counts as connected once they are in.
         public override IExtensible processRequestMyInfoCallback(GenericMessage gm, params object[] args)
         {
             var s = (Session)args[0];
-            var groups = new Groups { Action = ActionType.FullUpdate, FromLocalPbx = true };
-            foreach (var g in All("group"))
+            var messages = new List<IExtensible> { MyInfo(s.User) };
+            foreach (var r in All("remotepbx"))
             {
-                var group = new Group { Action = ActionType.FullUpdate, Id = int.Parse(g.GetAttribute("id")), Name = A(g, "name"), Members = new GroupMembers { Action = ActionType.FullUpdate } };
-                foreach (var e in g.SelectNodes("member").Cast<XmlElement>().Select(m => Extension(m.GetAttribute("number"))))
-                    group.Members.Items.Add(new GroupMember { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), ExtensionNumber = A(e, "number"),
-                        FirstName = A(e, "first"), LastName = A(e, "last"), MobileNumber = A(e, "mobile") });
-                groups.Items.Add(group);
+                var remote = new Groups { Action = ActionType.FullUpdate, FromLocalPbx = false, RemotePbx = A(r, "name"), BridgeNumber = A(r, "bridge"), Prefix = A(r, "prefix") };
+                remote.Items.AddRange(r.SelectNodes("group").Cast<XmlElement>().Select(g => ToGroup(g, m => m)));
+                messages.Add(remote);
             }
-            Push(s, MyInfo(s.User), groups);
+            var parkings = new Parkings { Action = ActionType.FullUpdate };
+            parkings.Items.AddRange(All("parking").Select(p => new ParkingInfo { Action = ActionType.FullUpdate, Id = int.Parse(p.GetAttribute("id")), Name = A(p, "name"), Number = A(p, "number") }));
+            var groups = new Groups { Action = ActionType.FullUpdate, FromLocalPbx = true };
+            groups.Items.AddRange(All("group").Select(g => ToGroup(g, m => Extension(m.GetAttribute("number")))));
+            messages.Add(parkings);
+            messages.Add(groups);
+            Push(s, messages.ToArray());
             return MyInfo(s.User);
         }
 

@@ -77,6 +77,10 @@ namespace Softphone.Tests
             Assert.Equal(6, ch.AllPhonebookContacts.Count);
             Assert.Equal("Eva Fink", ch.LookupContactName("+4940333444", null));
             Assert.Equal("Cora Diaz", ch.LookupContactName("103", null));
+            var bridge = Assert.Single(ch.RemoteGroups);
+            Assert.Equal(("800", "Branch Sales"), (bridge.BridgeNumber, Assert.Single(bridge.Items).Name));
+            Assert.Equal(new[] { "Park 1", "Park 2" }, ch.Parkings.Items.Select(p => p.Name));
+            Assert.Equal("Hugo Imhof", ch.LookupContactName("8202", null));
             Assert.Equal("classic", ch.MySettings.Root.Element("ringtone").Value);
         }
 
@@ -112,6 +116,10 @@ namespace Softphone.Tests
             ch.Request(new RequestMyInfo());
             Assert.True(events.TryTake(out var info, 5000));
             Assert.Equal("101", ((MyExtensionInfo)info).Number);
+            Assert.True(events.TryTake(out var remote, 5000));
+            Assert.Equal("8", ((Groups)remote).Prefix);
+            Assert.True(events.TryTake(out var parkings, 5000));
+            Assert.Equal(2, ((Parkings)parkings).Items.Count);
             Assert.True(events.TryTake(out var groups, 5000));
             Assert.Equal(2, ((Groups)groups).Items.Count);
             ch.Logout();
