@@ -1,8 +1,7 @@
 // Stand-in for the native SIP engine that the DorneRen image held (PJSIP with the engine's own C++
 // classes), which is not here. Plain, for machines without a sound or video device: it keeps the
-// engine's global settings block (video off), the players that play, and whether the engine runs,
-// and it logs each step through the part's own ForwardLogMessage, as the engine's logger did.
-using System.Collections.Generic;
+// engine's global settings block (video off), and it logs each step through the part's own
+// ForwardLogMessage, as the engine's logger did.
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -12,8 +11,6 @@ internal partial class Module1
     // offset 176); the video flag follows it and stays 0.
     const int VideoEnabledOffset = 176;
     static unsafe GlobalSettings** globalSettings;
-    static HashSet<uint> players;
-    static bool engineStopped;
 
     /// <summary>The engine's global settings: a slot holding the settings block, made on first use.</summary>
     internal static unsafe GlobalSettings** CF()
@@ -36,18 +33,14 @@ internal partial class Module1
         return enabled;
     }
 
-    /// <summary>Stops the player with this handle if one plays (none does without a sound device).</summary>
+    /// <summary>Stops the player with this handle; none plays without a sound device.</summary>
     internal static void bqd(uint handle)
     {
-        if (players != null && players.Remove(handle))
-            EngineLog("player " + handle + " stopped");
-        else
-            EngineLog("no player " + handle + " plays");
+        EngineLog("no player " + handle + " plays");
     }
 
     internal static void SIPShutdown()
     {
-        engineStopped = true;
         EngineLog("SIP engine stopped — SIP stack shut down");
     }
 
