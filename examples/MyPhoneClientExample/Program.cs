@@ -27,7 +27,7 @@ class Program
         foreach (var r in channel.RemoteGroups)
             foreach (var g in r.Items)
                 Console.WriteLine("remote group {0} of {1} (bridge {2}, prefix {3}): {4}", g.Name, r.RemotePbx, r.BridgeNumber, r.Prefix,
-                    string.Join(", ", g.Members.Items.Select(m => r.Prefix + m.ExtensionNumber + " " + channel.LookupContactName(r.Prefix + m.ExtensionNumber, "unknown"))));
+                    string.Join(", ", g.Members.Items.Select(m => r.Prefix + m.ExtensionNumber).Select(n => n + " " + channel.LookupContactName(n, "unknown"))));
         foreach (var p in channel.Parkings.Items)
             Console.WriteLine("parking {0}: {1}", p.Number, p.Name);
         Console.WriteLine("+4930111222 is {0}", channel.LookupContactName("+4930111222", "unknown"));
