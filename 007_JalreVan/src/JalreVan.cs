@@ -122,7 +122,7 @@ namespace JalreVan
                 {
                     //we wait for 10 seconds
                     procCount = Process.GetProcessesByName(Program.AppName).Length;
-                    sollavexPhoneProcCount = Process.GetProcessesByName("JalreVan.exe").Length;
+                    sollavexPhoneProcCount = Process.GetProcessesByName("JalreVan").Length;
                     if (procCount <= 0 && sollavexPhoneProcCount <= 0) break;                    
                     Thread.Sleep(1000);
                     IncrementProgressVal(progressBar1, 1, lblPercents);
@@ -154,7 +154,7 @@ namespace JalreVan
                     {
                         try
                         {
-                            var procs = Process.GetProcessesByName("JalreVan.exe");
+                            var procs = Process.GetProcessesByName("JalreVan");
                             foreach (var proc in procs)
                             {
                                 if (!proc.CloseMainWindow())
@@ -192,14 +192,14 @@ namespace JalreVan
                 respStr = resp.GetResponseStream();
                 byte[] read = new byte[65536];//64K buffer
 
-                SetProgressMax(progressBar1, (int)totalLength);
+                SetProgressMax(progressBar1, (int)Math.Max(totalLength, 0)); //no length: the bar stays empty
                 total = 0;
 
                 DateTime dtStart = DateTime.Now;
                 while (respStr.CanRead)
                 {
                     int bytesRead = respStr.Read(read, 0, read.Length);
-                    IncrementProgressVal(progressBar1, bytesRead, lblPercents);
+                    if (totalLength >= 0) IncrementProgressVal(progressBar1, bytesRead, lblPercents);
                     if (bytesRead == 0) break;
                     fw.Write(read, 0, bytesRead);
                     total += bytesRead;

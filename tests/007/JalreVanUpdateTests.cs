@@ -18,7 +18,7 @@ namespace Softphone.Tests
         [Fact]
         public void UpdateCopiesNewFilesAndRestartsTheApp()
         {
-            string dir = RunUpdate(out string requested, Root + "new.txt", Root + "sub/lib.txt");
+            string dir = RunUpdate(out string requested, true, Root + "new.txt", Root + "sub/lib.txt");
             Assert.Equal("/some/path/BRIVOLIAPhoneWindowsUpdate.zip", requested);
             Assert.Equal(Root + "new.txt", File.ReadAllText(Path.Combine(dir, "new.txt")));
             Assert.Equal(Root + "sub/lib.txt", File.ReadAllText(Path.Combine(dir, "sub", "lib.txt")));
@@ -28,15 +28,22 @@ namespace Softphone.Tests
         [Fact]
         public void EntryLeadingOutsideIsSkipped()
         {
-            string dir = RunUpdate(out _, Root + "../../escaped.txt", Root + "new.txt");
+            string dir = RunUpdate(out _, true, Root + "../../escaped.txt", Root + "new.txt");
             Assert.True(File.Exists(Path.Combine(dir, "new.txt")));
             Assert.False(File.Exists(Path.Combine(dir, "..", "escaped.txt")));
             Assert.False(File.Exists(Path.Combine(dir, "escaped.txt")));
         }
 
-        // Serves a zip of the given entries (each holds its own name), runs "JalreVan.exe LINK" and waits
-        // until the BRIVOLIAWin8Phone.exe stand-in (a shell script) has been started by "JalreVan.exe cleanup".
-        static string RunUpdate(out string requested, params string[] entries)
+        [Fact]
+        public void DownloadWithoutContentLengthUpdates()
+        {
+            string dir = RunUpdate(out _, false, Root + "new.txt");
+            Assert.Equal(Root + "new.txt", File.ReadAllText(Path.Combine(dir, "new.txt")));
+        }
+
+        // Serves a zip of the given entries (each holds its own name; with its length, else chunked), runs "JalreVan.exe LINK"
+        // and waits until the BRIVOLIAWin8Phone.exe stand-in (a shell script) has been started by "JalreVan.exe cleanup".
+        static string RunUpdate(out string requested, bool sendLength, params string[] entries)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             string cfg = Path.GetFileName(Path.GetDirectoryName(bin));
@@ -71,7 +78,7 @@ namespace Softphone.Tests
                 {
                     var ctx = http.GetContext();
                     path = ctx.Request.Url.AbsolutePath;
-                    ctx.Response.ContentLength64 = zip.Length;
+                    if (sendLength) ctx.Response.ContentLength64 = zip.Length; else ctx.Response.SendChunked = true;
                     ctx.Response.OutputStream.Write(zip.ToArray(), 0, (int)zip.Length);
                     ctx.Response.Close();
                 }
