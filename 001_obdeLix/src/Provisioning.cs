@@ -140,7 +140,8 @@ namespace _obdeLix
         private static void GotProvisionMessage(IAsyncResult res)
         {
             UdpListen ul = (UdpListen)res.AsyncState;
-            ul._payload = ul._udp_client.EndReceive(res, ref ul._remote_ep);
+            try { ul._payload = ul._udp_client.EndReceive(res, ref ul._remote_ep); }
+            catch (Exception) { ul._payload = null; } //a failed or closed receive: the loop starts the next one
             ul._handle.Set();
         }
 
@@ -234,6 +235,9 @@ namespace _obdeLix
                     else
                         waiters.Add(ul._handle);
             }
+
+            foreach (var ul in _listening)
+                ul._udp_client.Close();
         }
 
         private static void PRDInvoked(IAsyncResult res)
@@ -308,12 +312,9 @@ namespace _obdeLix
             {
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 req.Timeout = 5000;
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-                StreamReader s = new StreamReader(resp.GetResponseStream(), Encoding.UTF8);
-                string val = s.ReadToEnd();
-                resp.Close();
-                s.Close();
-                return val;
+                using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+                using (StreamReader s = new StreamReader(resp.GetResponseStream(), Encoding.UTF8))
+                    return s.ReadToEnd();
             }
             catch (Exception) 
             { }
