@@ -154,7 +154,7 @@ namespace MyPhoneClientChannelNet.Implementation
                     this.serviceBytesSent += content.Length;
                     if (responsebuf != null)
                         serviceBytesReceived += responsebuf.Length;
-                    IExtensible response = MessageFactory.Deserialize(responsebuf, responsebuf.Length);
+                    IExtensible response = MessageFactory.Deserialize(responsebuf, responsebuf == null ? 0 : responsebuf.Length);
                     if (response == null || (response is LoginInfo && !(request is Login)))
                     { // re-login failed - disconnect notification thread as we already left the session
                         if (thNotif != null && thNotif.IsAlive)
@@ -650,8 +650,10 @@ namespace MyPhoneClientChannelNet.Implementation
                         {
                             _response = _parent.doLogin();
                         }
-                        catch (Exception)
+                        catch (Exception x)
                         {
+                            if (_parent.Error != null)
+                                _parent.Error(this, new ChannelErrorArgs("Cannot login", x, _request));
                         }
                         finally
                         {

@@ -341,6 +341,7 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 myInfo = null;
             localGroups = null;
             remoteGroups.Clear();
+            parkings = null;
             docMySettings = null;
             allExtensions.Clear();
             lock (syncAllPhonebookContacts)
@@ -465,8 +466,8 @@ namespace MyPhoneClientChannelNet.PublicAPI
             }
         }
 
-        // The current list of extensions.
-        public IList<ExtensionInfo> AllExtensions { get { return allExtensions; } }
+        // A copy of the current list of extensions.
+        public IList<ExtensionInfo> AllExtensions { get { return allExtensions.ToList(); } }
         // The current list of phonebook entries.
         public IList<Contact> AllPhonebookContacts { get { lock (syncAllPhonebookContacts) return allPhonebookContacts.ToList(); } }
 
