@@ -27,6 +27,7 @@ namespace MyPhoneCTI
                 catch (Exception)
                 {
                     _defs_doc = null;
+                    throw;
                 }
             }
         }
@@ -99,6 +100,11 @@ namespace MyPhoneCTI
                 var dev = new UniversalPhoneDevice();
                 dev.Init(defs, reg);
                 _dev = dev;
+            }
+            else
+            {
+                _dev.Reset(); // a new contact or user agent is read again
+                ((UniversalPhoneDevice)_dev).Init(defs, reg);
             }
         }
         #endregion

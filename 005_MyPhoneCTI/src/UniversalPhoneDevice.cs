@@ -224,6 +224,10 @@ namespace MyPhoneCTI
                     resp.GetResponseStream().Close();
                 }
             }
+            catch (WebException ex)
+            {
+                if (ex.Response != null) ex.Response.Close();
+            }
             catch (Exception)
             {
             }
@@ -345,7 +349,7 @@ namespace MyPhoneCTI
             CTICommand command = null;
             if (_dtmf_cmds.TryGetValue(key, out command) && command != null)
             {
-                DoCommand(command, null);
+                DoCommand(command, "");
                 return true;
             }
             return false;
@@ -434,6 +438,7 @@ namespace MyPhoneCTI
         /// <returns></returns>
         public override String ToString()
         {
+            if (_contact == null) return _user_agent;
             return _user_agent + " "
                 + _contact.User + " @ " + _contact.Host;
         }

@@ -71,6 +71,8 @@ namespace Softphone.Tests
             Assert.False(dev.IsModelSupported);
             Assert.Equal(CTISupportedCommands.None, dev.GetSupportedCTICommands());
             Assert.False(dev.PressDialKey('1'));
+            dev.Reset();
+            Assert.Equal("OtherPhone 3.0", dev.ToString());
         }
 
         [Fact]
