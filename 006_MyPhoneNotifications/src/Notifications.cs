@@ -367,10 +367,10 @@ namespace MyPhone.Notifications
 			// A missing OfficeHours counts as bit 1 set, so this flag reads true by default while
 			// the other flags read false.
 			get { return ( ( OfficeHours ?? 1 ) & 1 ) == 1; }
-     		// The lifted | and & operators return null when OfficeHours is null, so setting any
-     		// flag on a null value leaves it null. Clearing masks with Int32.MaxValue, which also
+     		// A null OfficeHours is changed as 1, the value the getters read it as, so a flag set
+     		// or cleared on a new object is kept. Clearing masks with Int32.MaxValue, which also
      		// clears bit 31. For example, 0x80000003 with this flag cleared becomes 2.
-     		set { OfficeHours = value ? OfficeHours | 1 : OfficeHours & ( Int32.MaxValue & ~1 ); }
+     		set { OfficeHours = value ? ( OfficeHours ?? 1 ) | 1 : ( OfficeHours ?? 1 ) & ( Int32.MaxValue & ~1 ); }
      	}
 		public bool AutoSwitchOfficeHours
 		{ 
@@ -379,19 +379,19 @@ namespace MyPhone.Notifications
 			get { return OfficeHours != null && ( OfficeHours & 2 ) == 2; }
 			// Only bit 2 changes. For example, 7 with this flag cleared becomes 5 and 5 with it
 			// set becomes 7.
-			set { OfficeHours = value ? OfficeHours | 2 : OfficeHours & ( Int32.MaxValue & ~2 ); }
+			set { OfficeHours = value ? ( OfficeHours ?? 1 ) | 2 : ( OfficeHours ?? 1 ) & ( Int32.MaxValue & ~2 ); }
 		}
 		public bool AutoSwitchQueueLogin
 		{ 
 			get { return OfficeHours != null && ( OfficeHours & 4 ) == 4; }
 			// Only bit 4 changes. For example, 7 with this flag cleared becomes 3.
-			set { OfficeHours = value ? OfficeHours | 4 : OfficeHours & ( Int32.MaxValue & ~4 ); }
+			set { OfficeHours = value ? ( OfficeHours ?? 1 ) | 4 : ( OfficeHours ?? 1 ) & ( Int32.MaxValue & ~4 ); }
      	}
 		public bool DisableOutboundOutside
 		{ 
 			get { return OfficeHours != null && ( OfficeHours & 16 ) == 16; }
 			// Only bit 16 changes. For example, 1 with this flag set becomes 17.
-			set { OfficeHours = value ? OfficeHours | 16 : OfficeHours & ( Int32.MaxValue & ~16 ); }
+			set { OfficeHours = value ? ( OfficeHours ?? 1 ) | 16 : ( OfficeHours ?? 1 ) & ( Int32.MaxValue & ~16 ); }
      	}
 		private ChatStatusType? _ChatStatus = default(ChatStatusType?);
 		[global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"ChatStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -50,6 +50,15 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void OfficeHoursFlagsChangeANewInfo()
+        {
+            var info = new MyExtensionInfo { AutoSwitchOfficeHours = true };
+            Assert.True(info.AutoSwitchOfficeHours);
+            Assert.True(info.UseGlobalOfficeHours);
+            Assert.False(new MyExtensionInfo { UseGlobalOfficeHours = false }.UseGlobalOfficeHours);
+        }
+
+        [Fact]
         public void HexUtilities()
         {
             Assert.Equal("0AFF", Utilities.BinaryToString(new byte[] { 0x0A, 0xFF }));
