@@ -1,4 +1,4 @@
-// 001 example: asks the provisioning server given on the command line (default 127.0.0.1:5060) for a profile,
+// obdeLix example: asks the provisioning server given on the command line (default 127.0.0.1:5060) for a profile,
 // then downloads, parses and prints it.
 using System;
 using System.Net;

@@ -1,4 +1,4 @@
-// Stand-in for the PBX side of SIP provisioning (what 001_obdeLix talks to): it answers each SUBSCRIBE with
+// Stand-in for the PBX side of SIP provisioning (what obdeLix talks to): it answers each SUBSCRIBE with
 // "SIP/2.0 200 OK", then sends a NOTIFY whose body holds the profile URL in quotes, and serves the profile XML
 // it was given over HTTP on 127.0.0.1. It prints what it receives and sends.
 using System;
