@@ -1,4 +1,4 @@
-// Stand-in for the native tunnel engine that EvriLix linked against (CTunnelLibrary and the Module1 functions 002 calls),
+// Stand-in for the native tunnel engine that EvriLix linked against (CTunnelLibrary and the Module1 functions it calls),
 // compiled into the EvriLix assembly. Not a tunnel: it keeps the bridges it is given, answers their local SIP ports, and on
 // start opens a TCP connection to each bridge's remote tunnel address and port, reporting CONNECTING, then CONNECTED or
 // DISCONNECTED; stop and release close the connections and report STOPPED.
