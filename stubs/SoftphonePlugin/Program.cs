@@ -1,4 +1,4 @@
-// Stand-in for the softphone (BRIVOLIAPhone for Windows) with its CallTriggerCmdPlugin, which 003
+// Stand-in for the softphone (BRIVOLIAPhone for Windows) with its CallTriggerCmdPlugin, which
 // CallTriggerCmd asks over .NET Remoting to dial. It publishes a CallTriggerCmdServiceProvider at
 // tcp://127.0.0.1:PORT/CallTriggerCmdServiceProvider and prints each destination it is asked to call.
 // Usage: mono SoftphonePlugin.exe PORT

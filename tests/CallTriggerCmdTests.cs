@@ -14,10 +14,10 @@ using Xunit;
 namespace Softphone.Tests
 {
     // Console, XDG_CONFIG_HOME (Mono's ApplicationData) and Remoting channels are process-wide: run alone
-    [CollectionDefinition("003", DisableParallelization = true)]
+    [CollectionDefinition("CallTriggerCmd", DisableParallelization = true)]
     public class CallTriggerCmdCollection { }
 
-    [Collection("003")]
+    [Collection("CallTriggerCmd")]
     public class CallTriggerCmdTests : IDisposable
     {
         public class RecordingProvider : CallTriggerCmdServiceProvider
@@ -50,7 +50,7 @@ namespace Softphone.Tests
         readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         readonly TextWriter oldOut = Console.Out;
         readonly StringWriter output = new StringWriter();
-        readonly string appData = Path.Combine(Path.GetTempPath(), "003-" + Guid.NewGuid().ToString("N"));
+        readonly string appData = Path.Combine(Path.GetTempPath(), "CallTriggerCmd-" + Guid.NewGuid().ToString("N"));
 
         public CallTriggerCmdTests()
         {
