@@ -1,4 +1,4 @@
-// 005 example: loads the shipped CTIDefinitions.xml, feeds one registration whose contact is the desk phone
+// MyPhoneCTI example: loads the shipped CTIDefinitions.xml, feeds one registration whose contact is the desk phone
 // stand-in (default sip:101@127.0.0.1:5060; the phone answers HTTP on port 80), then makes a call and presses a key.
 using System;
 using MyPhone.Notifications;

@@ -1,4 +1,4 @@
-// Stand-in for a desk phone's HTTP command interface (what 005_MyPhoneCTI drives): listens on 127.0.0.1,
+// Stand-in for a desk phone's HTTP command interface (what MyPhoneCTI drives): listens on 127.0.0.1,
 // prints each command URL and the Authorization header it receives, and answers 200.
 using System;
 using System.Net;
