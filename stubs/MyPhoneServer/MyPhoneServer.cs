@@ -1,5 +1,5 @@
 // Stand-in for the phone server that MyPhoneClientChannelNet talks to (a host these machines lack). On
-// 127.0.0.1 it serves the SOAP Call endpoint (a 006 envelope, base64, in <Call><request>, answered in
+// 127.0.0.1 it serves the SOAP Call endpoint (a MyPhoneNotifications envelope, base64, in <Call><request>, answered in
 // <CallResponse><CallResult>) and the notification stream a.MyPhoneAsyncHandler (START, ADDP, NOT AUTH, and a
 // length line then that many bytes of envelope). Each request goes through MessageFactory.DeserializeAndCall to
 // this GeneratedMessageProcessor, which works on the data file given to it and prints each request it handles.
