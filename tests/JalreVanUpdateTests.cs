@@ -47,7 +47,7 @@ namespace Softphone.Tests
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             string cfg = Path.GetFileName(Path.GetDirectoryName(bin));
-            string output = Path.GetFullPath(Path.Combine(bin, "../../../../007_JalreVan/bin", cfg, "net48"));
+            string output = Path.GetFullPath(Path.Combine(bin, "../../../../JalreVan/bin", cfg, "net48"));
             string dir = Path.Combine(Path.GetTempPath(), "jalrevan-" + Guid.NewGuid().ToString("N"), "app");
             Directory.CreateDirectory(dir);
             foreach (var f in Directory.GetFiles(output)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
