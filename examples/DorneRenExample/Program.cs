@@ -1,4 +1,4 @@
-// Example for 008 DorneRen: hear the engine's log, ask whether video is enabled, stop a player and
+// Example for DorneRen: hear the engine's log, ask whether video is enabled, stop a player and
 // shut the SIP engine down (on the stand-in engine from stubs/DorneRen).
 using System;
 using DorneRen;
