@@ -69,14 +69,12 @@ namespace _obdeLix
 
         public void SendRequest()
         {
-            IPEndPoint remote = ProvisioningAddress;
-
             foreach (var item in _listening)
             {
                 string mesg = MakeProvisionReq(item._MAC.ToString(), item._endpoint, UaProfileVersion, UserAgent);
                 byte[] bytes = Encoding.ASCII.GetBytes(mesg);
 
-                item._udp_client.Send(bytes, bytes.Length, remote);
+                item._udp_client.Send(bytes, bytes.Length, ProvisioningAddress);
             }
         }
 
@@ -89,8 +87,7 @@ namespace _obdeLix
                 do
                 {
                     prev = found;
-                    OnProvisioningEventDelegate ex = (OnProvisioningEventDelegate)Delegate.Combine(prev, value);
-                    found = Interlocked.CompareExchange(ref _onProvisionServerFound, ex, prev);
+                    found = Interlocked.CompareExchange(ref _onProvisionServerFound, (OnProvisioningEventDelegate)Delegate.Combine(prev, value), prev);
                 }
                 while (found != prev);
 
@@ -102,8 +99,7 @@ namespace _obdeLix
                 do
                 {
                     prev = found;
-                    OnProvisioningEventDelegate ex = (OnProvisioningEventDelegate)Delegate.Remove(prev, value);
-                    found = Interlocked.CompareExchange(ref _onProvisionServerFound, ex, prev);
+                    found = Interlocked.CompareExchange(ref _onProvisionServerFound, (OnProvisioningEventDelegate)Delegate.Remove(prev, value), prev);
                 }
                 while (found != prev);
             }
@@ -118,8 +114,7 @@ namespace _obdeLix
                 do
                 {
                     prev = found;
-                    OnProvisioningEventDelegate ex = (OnProvisioningEventDelegate)Delegate.Combine(prev, value);
-                    found = Interlocked.CompareExchange(ref _onProvisionURLReady, ex, prev);
+                    found = Interlocked.CompareExchange(ref _onProvisionURLReady, (OnProvisioningEventDelegate)Delegate.Combine(prev, value), prev);
                 }
                 while (found != prev);
             }
@@ -130,8 +125,7 @@ namespace _obdeLix
                 do
                 {
                     prev = found;
-                    OnProvisioningEventDelegate ex = (OnProvisioningEventDelegate)Delegate.Remove(prev, value);
-                    found = Interlocked.CompareExchange(ref _onProvisionURLReady, ex, prev);
+                    found = Interlocked.CompareExchange(ref _onProvisionURLReady, (OnProvisioningEventDelegate)Delegate.Remove(prev, value), prev);
                 }
                 while (found != prev);
             }
@@ -152,12 +146,10 @@ namespace _obdeLix
             waiters.Add(_stop_event);
             _stop_event.Reset();
 
-            var enus = NetworkInterface.GetAllNetworkInterfaces();
-            foreach (var enu in enus)
+            foreach (var enu in NetworkInterface.GetAllNetworkInterfaces())
                 if (enu.OperationalStatus == OperationalStatus.Up)
                 {
-                    var ips = enu.GetIPProperties().UnicastAddresses;
-                    foreach (var ip in ips)
+                    foreach (var ip in enu.GetIPProperties().UnicastAddresses)
                         if(ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
                             if (ip.Address.ToString() == "127.0.0.1") continue;
@@ -252,7 +244,7 @@ namespace _obdeLix
             string from_tag_val = RandomString(8);
             string call_id_tag_val = RandomString(16);
 
-            string prov_msg = string.Format( "SUBSCRIBE sip:MAC%3a{0}@provisioning.brivolia.com SIP/2.0\r\n" +
+            return string.Format( "SUBSCRIBE sip:MAC%3a{0}@provisioning.brivolia.com SIP/2.0\r\n" +
 "Via: SIP/2.0/UDP {1}:{2};branch=z9hG4bK-{7}\r\n" +
 "Contact: <sip:{1}:{2}>\r\n" +
 "From: <sip:MAC%3a{0}@provisioning.brivolia.com>; tag={6}\r\n" +
@@ -265,9 +257,8 @@ namespace _obdeLix
 "Accept: application/url\r\n" +
 "Content-Length: 0\r\n" +
 "\r\n",
-                                        mac.ToString(), listen.Address.ToString(), listen.Port, ua_prof_ver, user_agent,
+                                        mac, listen.Address.ToString(), listen.Port, ua_prof_ver, user_agent,
                                         call_id_tag_val, from_tag_val, branch_val, UaProfileModel);
-            return prov_msg;
         }
 
         private string RandomString(int p)
@@ -302,8 +293,7 @@ namespace _obdeLix
 
         public static Profile DownloadProfile(ProfileInfo pinf)
         {
-            var prof = DownloadFromURL(pinf.ProfileURL);
-            return ParseProfileXml(prof);
+            return ParseProfileXml(DownloadFromURL(pinf.ProfileURL));
         }
 
         public static string DownloadFromURL(string url)
