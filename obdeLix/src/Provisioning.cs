@@ -82,26 +82,26 @@ namespace _obdeLix
         {
             add
             {
-                OnProvisioningEventDelegate found = _onProvisionServerFound;
+                OnProvisioningEventDelegate current = _onProvisionServerFound;
                 OnProvisioningEventDelegate prev;
                 do
                 {
-                    prev = found;
-                    found = Interlocked.CompareExchange(ref _onProvisionServerFound, (OnProvisioningEventDelegate)Delegate.Combine(prev, value), prev);
+                    prev = current;
+                    current = Interlocked.CompareExchange(ref _onProvisionServerFound, (OnProvisioningEventDelegate)Delegate.Combine(prev, value), prev);
                 }
-                while (found != prev);
+                while (current != prev);
 
             }
             remove
             {
-                OnProvisioningEventDelegate found = _onProvisionServerFound;
+                OnProvisioningEventDelegate current = _onProvisionServerFound;
                 OnProvisioningEventDelegate prev;
                 do
                 {
-                    prev = found;
-                    found = Interlocked.CompareExchange(ref _onProvisionServerFound, (OnProvisioningEventDelegate)Delegate.Remove(prev, value), prev);
+                    prev = current;
+                    current = Interlocked.CompareExchange(ref _onProvisionServerFound, (OnProvisioningEventDelegate)Delegate.Remove(prev, value), prev);
                 }
-                while (found != prev);
+                while (current != prev);
             }
         }
         
@@ -109,25 +109,25 @@ namespace _obdeLix
         {
             add
             {
-                OnProvisioningEventDelegate found = _onProvisionURLReady;
+                OnProvisioningEventDelegate current = _onProvisionURLReady;
                 OnProvisioningEventDelegate prev;
                 do
                 {
-                    prev = found;
-                    found = Interlocked.CompareExchange(ref _onProvisionURLReady, (OnProvisioningEventDelegate)Delegate.Combine(prev, value), prev);
+                    prev = current;
+                    current = Interlocked.CompareExchange(ref _onProvisionURLReady, (OnProvisioningEventDelegate)Delegate.Combine(prev, value), prev);
                 }
-                while (found != prev);
+                while (current != prev);
             }
             remove
             {
-                OnProvisioningEventDelegate found = _onProvisionURLReady;
+                OnProvisioningEventDelegate current = _onProvisionURLReady;
                 OnProvisioningEventDelegate prev;
                 do
                 {
-                    prev = found;
-                    found = Interlocked.CompareExchange(ref _onProvisionURLReady, (OnProvisioningEventDelegate)Delegate.Remove(prev, value), prev);
+                    prev = current;
+                    current = Interlocked.CompareExchange(ref _onProvisionURLReady, (OnProvisioningEventDelegate)Delegate.Remove(prev, value), prev);
                 }
-                while (found != prev);
+                while (current != prev);
             }
         }
 
@@ -146,10 +146,10 @@ namespace _obdeLix
             waiters.Add(_stop_event);
             _stop_event.Reset();
 
-            foreach (var enu in NetworkInterface.GetAllNetworkInterfaces())
-                if (enu.OperationalStatus == OperationalStatus.Up)
+            foreach (var nic in NetworkInterface.GetAllNetworkInterfaces())
+                if (nic.OperationalStatus == OperationalStatus.Up)
                 {
-                    foreach (var ip in enu.GetIPProperties().UnicastAddresses)
+                    foreach (var ip in nic.GetIPProperties().UnicastAddresses)
                         if(ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
                             if (ip.Address.ToString() == "127.0.0.1") continue;
@@ -157,7 +157,7 @@ namespace _obdeLix
                             UdpListen ul = new UdpListen();
                             ul._udp_client = new UdpClient(new IPEndPoint( ip.Address, 0));
                             ul._endpoint = (IPEndPoint)ul._udp_client.Client.LocalEndPoint;
-                            ul._MAC = enu.GetPhysicalAddress();
+                            ul._MAC = nic.GetPhysicalAddress();
                             ul._payload = null;
                             _listening.Add(ul);
 
@@ -187,7 +187,7 @@ namespace _obdeLix
                             pi.Message = Encoding.ASCII.GetString(ul._payload);
                             ul._payload = null;
 
-                            OnProvisioningEventDelegate d = (profile_info) =>
+                            OnProvisioningEventDelegate handler = (profile_info) =>
                             {
                                 try
                                 {
@@ -210,7 +210,7 @@ namespace _obdeLix
                                 catch (Exception) { }
                             };
 
-                            d.BeginInvoke(pi, PRDInvoked, d);
+                            handler.BeginInvoke(pi, HandlerInvoked, handler);
 
                             if (pi.Message.StartsWith("NOTIFY "))
                             {
@@ -232,7 +232,7 @@ namespace _obdeLix
                 ul._udp_client.Close();
         }
 
-        private static void PRDInvoked(IAsyncResult res)
+        private static void HandlerInvoked(IAsyncResult res)
         {
             OnProvisioningEventDelegate caller = (OnProvisioningEventDelegate)res.AsyncState;
             caller.EndInvoke(res);
@@ -261,10 +261,10 @@ namespace _obdeLix
                                         call_id_tag_val, from_tag_val, branch_val, UaProfileModel);
         }
 
-        private string RandomString(int p)
+        private string RandomString(int length)
         {
             string chars = "";
-            for (int i = 0; i < p; i++)
+            for (int i = 0; i < length; i++)
             {
                 int n = _rnd.Next(97, 122);
                 chars += (char)n;
