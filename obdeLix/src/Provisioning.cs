@@ -314,7 +314,7 @@ namespace _obdeLix
 
         public static Profile ParseProfileXml(string prof)
         {
-            Profile val = new Profile();
+            Profile profile = new Profile();
             try
             {
                 if (string.IsNullOrEmpty(prof))
@@ -332,89 +332,89 @@ namespace _obdeLix
                     if (!(item.InnerText == null || item.InnerText.Length == 0))
                     switch (item.Name)
                     {
-                        case "EXTGUID": val.ID = item.InnerText; break;
-                        case "Extension": val.Extension = item.InnerText; break;
-                        case "AccountName": val.AccountName = item.InnerText; break;
-                        case "outboundCID": val.OutboundCallerID = item.InnerText; break;
-                        case "AuthID": val.AuthID = item.InnerText; break;
-                        case "AuthPass": val.AuthPassword = item.InnerText; break;
-                        case "VMAILPIN": val.VMailPin = item.InnerText; break;
-                        case "PBXLocalAddr": val.PBXLocalAddr = item.InnerText; break;
-                        case "PBXPublicAddr": val.PBXRemoteAddr = item.InnerText; break;
-                        case "PBXSipPort": GetPort(item.InnerText, ref val.PBXSipPort); break;
-                        case "UseStun": GetBool(item.InnerText, ref val.UseSTUN); break;
+                        case "EXTGUID": profile.ID = item.InnerText; break;
+                        case "Extension": profile.Extension = item.InnerText; break;
+                        case "AccountName": profile.AccountName = item.InnerText; break;
+                        case "outboundCID": profile.OutboundCallerID = item.InnerText; break;
+                        case "AuthID": profile.AuthID = item.InnerText; break;
+                        case "AuthPass": profile.AuthPassword = item.InnerText; break;
+                        case "VMAILPIN": profile.VMailPin = item.InnerText; break;
+                        case "PBXLocalAddr": profile.PBXLocalAddr = item.InnerText; break;
+                        case "PBXPublicAddr": profile.PBXRemoteAddr = item.InnerText; break;
+                        case "PBXSipPort": GetPort(item.InnerText, ref profile.PBXSipPort); break;
+                        case "UseStun": GetBool(item.InnerText, ref profile.UseSTUN); break;
                         case "StunServer": StunSrvrs[0] = item.InnerText; break;
                         case "StunServerPort": { ushort? v = null; GetPort(item.InnerText, ref v); if (v.HasValue) StunSrvrPorts[0] = v.Value;} break;
                         case "StunServer1": StunSrvrs[1] = item.InnerText; break;
                         case "StunServerPort1": { ushort? v = null; GetPort(item.InnerText, ref v); if (v.HasValue) StunSrvrPorts[1] = v.Value;} break;
                         case "StunServer2": StunSrvrs[2] = item.InnerText; break;
                         case "StunServerPort2": { ushort? v = null; GetPort(item.InnerText, ref v); if (v.HasValue) StunSrvrPorts[2] = v.Value;} break;
-                        case "DtmfRFC2833": GetBool(item.InnerText, ref val.DTMF_RFC); break;
-                        case "DtmfInband": GetBool(item.InnerText, ref val.DTMF_InBand); break;
-                        case "DtmfSipInfo": GetBool(item.InnerText, ref val.DTMF_SIPInfo); break;
-                        case "DtmfPayload": val.DTMF_payload = item.InnerText; break;
-                        case "RegistrationTime": GetInt(item.InnerText, ref val.RegistrationTime); break;
-                        case "Voicemail": val.Voicemail = item.InnerText; break;
-                        case "SIPTransport": GetInt(item.InnerText, ref val.SIPTransport); break;
-                        case "RTPTransport": GetInt(item.InnerText, ref val.RTPTransport); break;
-                        case "UseTunnel": GetBool(item.InnerText, ref val.UseTunnel); break;
-                        case "TunnelPort": GetPort(item.InnerText, ref val.TunnelPort); break;
-                        case "TunnelPass": val.TunnelPassword = item.InnerText; break;
-                        case "UseProxy": GetBool(item.InnerText, ref val.UseProxy); break;
-                        case "ProxyAddr": val.ProxyAddress = item.InnerText; break;
-                        case "ProvLink": val.ProvLink = item.InnerText; break;
-                        case "UseCTI": GetBool(item.InnerText, ref val.UseCTI); break;
-                        case "StartUpScreen": GetInt(item.InnerText, ref val.StartUpScreen); break;
-                        case "MyPhoneServerLocalAddr": val.MyPhoneServerLocalAddr = item.InnerText; break;
-                        case "MyPhoneServerPublicAddr": val.MyPhoneServerPublicAddr = item.InnerText; break;
-                        case "MyPhoneServerLocalSSLAddr": val.MyPhoneServerLocalSSLAddr = item.InnerText; break;
-                        case "MyPhoneServerPublicSSLAddr": val.MyPhoneServerPublicSSLAddr = item.InnerText; break;
+                        case "DtmfRFC2833": GetBool(item.InnerText, ref profile.DTMF_RFC); break;
+                        case "DtmfInband": GetBool(item.InnerText, ref profile.DTMF_InBand); break;
+                        case "DtmfSipInfo": GetBool(item.InnerText, ref profile.DTMF_SIPInfo); break;
+                        case "DtmfPayload": profile.DTMF_payload = item.InnerText; break;
+                        case "RegistrationTime": GetInt(item.InnerText, ref profile.RegistrationTime); break;
+                        case "Voicemail": profile.Voicemail = item.InnerText; break;
+                        case "SIPTransport": GetInt(item.InnerText, ref profile.SIPTransport); break;
+                        case "RTPTransport": GetInt(item.InnerText, ref profile.RTPTransport); break;
+                        case "UseTunnel": GetBool(item.InnerText, ref profile.UseTunnel); break;
+                        case "TunnelPort": GetPort(item.InnerText, ref profile.TunnelPort); break;
+                        case "TunnelPass": profile.TunnelPassword = item.InnerText; break;
+                        case "UseProxy": GetBool(item.InnerText, ref profile.UseProxy); break;
+                        case "ProxyAddr": profile.ProxyAddress = item.InnerText; break;
+                        case "ProvLink": profile.ProvLink = item.InnerText; break;
+                        case "UseCTI": GetBool(item.InnerText, ref profile.UseCTI); break;
+                        case "StartUpScreen": GetInt(item.InnerText, ref profile.StartUpScreen); break;
+                        case "MyPhoneServerLocalAddr": profile.MyPhoneServerLocalAddr = item.InnerText; break;
+                        case "MyPhoneServerPublicAddr": profile.MyPhoneServerPublicAddr = item.InnerText; break;
+                        case "MyPhoneServerLocalSSLAddr": profile.MyPhoneServerLocalSSLAddr = item.InnerText; break;
+                        case "MyPhoneServerPublicSSLAddr": profile.MyPhoneServerPublicSSLAddr = item.InnerText; break;
                         default: break;
                     }
 
-                string sl = "";
+                string stunList = "";
                 for (int i = 0; i < 3; i++)
                     if (StunSrvrs[i].Length > 0 && StunSrvrPorts[i] != 0)
                     {
-                        if (sl.Length > 0)
-                            sl += ',';
-                        sl += StunSrvrs[i] + ':' + StunSrvrPorts[i].ToString();
+                        if (stunList.Length > 0)
+                            stunList += ',';
+                        stunList += StunSrvrs[i] + ':' + StunSrvrPorts[i].ToString();
                     }
-                if (sl.Length > 0)
-                    val.STUNserversList = sl;
+                if (stunList.Length > 0)
+                    profile.STUNserversList = stunList;
 
-                if (string.IsNullOrEmpty(val.TunnelRemoteAddress))
-                    val.TunnelRemoteAddress = val.PBXLocalAddr;
+                if (string.IsNullOrEmpty(profile.TunnelRemoteAddress))
+                    profile.TunnelRemoteAddress = profile.PBXLocalAddr;
             }
             catch (Exception) {
 
                 return null;
             }
-            return val;
+            return profile;
         }
 
-        private static void GetBool(string p, ref bool? nullable)
+        private static void GetBool(string text, ref bool? nullable)
         {
             bool val;
-            if (bool.TryParse(p, out val))
+            if (bool.TryParse(text, out val))
                 nullable = val;
             else
             {
                 int iv;
-                if (int.TryParse(p, out iv))
+                if (int.TryParse(text, out iv))
                     nullable = (iv != 0);
             }
         }
-        private static void GetInt(string p, ref int? val)
+        private static void GetInt(string text, ref int? val)
         {
             int v;
-            if (int.TryParse(p, out v))
+            if (int.TryParse(text, out v))
                 val = v;
         }
-        private static void GetPort(string p, ref ushort? val)
+        private static void GetPort(string text, ref ushort? val)
         {
             ushort v;
-            if (ushort.TryParse(p, out v))
+            if (ushort.TryParse(text, out v))
                 val = v;
         }
 
@@ -437,8 +437,8 @@ namespace _obdeLix
             if (i >= 0)
             {
                 i += 11;
-                int p2 = Message.IndexOf("\r\n", i);
-                PbxUserAgent = (p2 > 0 ? Message.Substring(i, p2 - i) : Message.Substring(i)).Trim();
+                int end = Message.IndexOf("\r\n", i);
+                PbxUserAgent = (end > 0 ? Message.Substring(i, end - i) : Message.Substring(i)).Trim();
             }
 
             if (Message.StartsWith("SIP/"))
@@ -450,8 +450,8 @@ namespace _obdeLix
                 if (i > 0)
                 {
                     i++;
-                    int p2 = Message.IndexOf('"', i);
-                    ProfileURL = (p2 > 0 ? Message.Substring(i, p2 - i) : Message.Substring(i)).Trim();
+                    int end = Message.IndexOf('"', i);
+                    ProfileURL = (end > 0 ? Message.Substring(i, end - i) : Message.Substring(i)).Trim();
                 }
             }
             return true;
