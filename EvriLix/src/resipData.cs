@@ -11,6 +11,6 @@ internal struct resipData
 	[SpecialName]
 	public unsafe static void Destroy(resipData* data)
 	{
-		Module1.bgg(data);
+		Module1.DestroyResipData(data);
 	}
 }

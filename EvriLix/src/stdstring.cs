@@ -11,12 +11,12 @@ internal struct stdstring
 	[SpecialName]
 	public unsafe static void CopyConstruct(stdstring* target, stdstring* source)
 	{
-		Module1.bhl(target, source);
+		Module1.CopyConstructStdString(target, source);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(stdstring* target)
 	{
-		Module1.bhn(target);
+		Module1.DestroyStdString(target);
 	}
 }

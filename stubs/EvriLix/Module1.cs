@@ -42,21 +42,21 @@ internal static unsafe class Module1
 	public static void delete(void* p) => Marshal.FreeHGlobal((IntPtr)p);
 
 	// CTunnelLibrary::CTunnelLibrary
-	public static CTunnelLibrary* ckv(CTunnelLibrary* lib)
+	public static CTunnelLibrary* ConstructTunnelLibrary(CTunnelLibrary* lib)
 	{
 		engines[(IntPtr)lib] = new Engine();
 		return lib;
 	}
 
 	// opens the engine: the stand-in has nothing more to set up
-	public static void cky(CTunnelLibrary* lib, int flags)
+	public static void OpenTunnelLibrary(CTunnelLibrary* lib, int flags)
 	{
 	}
 
 	// release: stops and forgets the bridges
-	public static void ckz(CTunnelLibrary* lib, int flags)
+	public static void ReleaseTunnelLibrary(CTunnelLibrary* lib, int flags)
 	{
-		cle(lib);
+		StopTunnels(lib);
 		engines[(IntPtr)lib].Bridges.Clear();
 	}
 
@@ -73,7 +73,7 @@ internal static unsafe class Module1
 	}
 
 	// start: connects each bridge to its remote tunnel end
-	public static void cld(CTunnelLibrary* lib)
+	public static void StartTunnels(CTunnelLibrary* lib)
 	{
 		Engine e = engines[(IntPtr)lib];
 		foreach (Bridge b in e.Bridges)
@@ -93,7 +93,7 @@ internal static unsafe class Module1
 	}
 
 	// stop
-	public static void cle(CTunnelLibrary* lib)
+	public static void StopTunnels(CTunnelLibrary* lib)
 	{
 		Engine e = engines[(IntPtr)lib];
 		foreach (Bridge b in e.Bridges)
@@ -105,7 +105,7 @@ internal static unsafe class Module1
 	}
 
 	// a bridge's local SIP port
-	public static int clf(CTunnelLibrary* lib, int bridgeId)
+	public static int GetLocalSIPPort(CTunnelLibrary* lib, int bridgeId)
 	{
 		foreach (Bridge b in engines[(IntPtr)lib].Bridges)
 		{
@@ -118,16 +118,16 @@ internal static unsafe class Module1
 	}
 
 	// resipData / std::string destructors and copy constructor: the stand-in keeps nothing behind them
-	public static void bgg(resipData* data)
+	public static void DestroyResipData(resipData* data)
 	{
 	}
 
-	public static void bhl(stdstring* target, stdstring* source)
+	public static void CopyConstructStdString(stdstring* target, stdstring* source)
 	{
 		*target = *source;
 	}
 
-	public static void bhn(stdstring* target)
+	public static void DestroyStdString(stdstring* target)
 	{
 	}
 

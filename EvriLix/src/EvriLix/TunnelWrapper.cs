@@ -22,7 +22,7 @@ namespace EvriLix
 			CTunnelLibrary* ptr2;
 			try
 			{
-				ptr2 = (ptr == null) ? null : Module1.ckv(ptr);
+				ptr2 = (ptr == null) ? null : Module1.ConstructTunnelLibrary(ptr);
 			}
 			catch
 			{
@@ -30,12 +30,12 @@ namespace EvriLix
 				throw;
 			}
 			Module1.theApp = ptr2;
-			Module1.cky(ptr2, 0);
+			Module1.OpenTunnelLibrary(ptr2, 0);
 		}
 
 		private unsafe void ReleaseTunnel()
 		{
-			Module1.ckz(Module1.theApp, 0);
+			Module1.ReleaseTunnelLibrary(Module1.theApp, 0);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -48,17 +48,17 @@ namespace EvriLix
 
 		public unsafe int getLocalSIPPort(int nBridgeID)
 		{
-			return Module1.clf(Module1.theApp, nBridgeID);
+			return Module1.GetLocalSIPPort(Module1.theApp, nBridgeID);
 		}
 
 		private unsafe void tunnelStart([MarshalAs(UnmanagedType.U1)] bool bWait)
 		{
-			Module1.cld(Module1.theApp);
+			Module1.StartTunnels(Module1.theApp);
 		}
 
 		private unsafe void tunnelStop()
 		{
-			Module1.cle(Module1.theApp);
+			Module1.StopTunnels(Module1.theApp);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -71,14 +71,14 @@ namespace EvriLix
 
 		private unsafe int tunnelGetLocalSIPPort(int nBridgeID)
 		{
-			return Module1.clf(Module1.theApp, nBridgeID);
+			return Module1.GetLocalSIPPort(Module1.theApp, nBridgeID);
 		}
 
 		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)
 			{
-				Module1.ckz(Module1.theApp, 0);
+				Module1.ReleaseTunnelLibrary(Module1.theApp, 0);
 			}
 		}
 
