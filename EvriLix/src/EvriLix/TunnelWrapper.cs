@@ -18,19 +18,19 @@ namespace EvriLix
 		{
 			m_bInit = false;
 			m_bStarted = false;
-			CTunnelLibrary* ptr = (CTunnelLibrary*)(void*)Module1.@new(220u);
-			CTunnelLibrary* ptr2;
+			CTunnelLibrary* memory = (CTunnelLibrary*)Module1.@new(220u);
+			CTunnelLibrary* library;
 			try
 			{
-				ptr2 = (ptr == null) ? null : Module1.ConstructTunnelLibrary(ptr);
+				library = (memory == null) ? null : Module1.ConstructTunnelLibrary(memory);
 			}
 			catch
 			{
-				Module1.delete(ptr);
+				Module1.delete(memory);
 				throw;
 			}
-			Module1.theApp = ptr2;
-			Module1.OpenTunnelLibrary(ptr2, 0);
+			Module1.theApp = library;
+			Module1.OpenTunnelLibrary(library, 0);
 		}
 
 		private unsafe void ReleaseTunnel()
@@ -41,9 +41,8 @@ namespace EvriLix
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool init(EVRILIXBRIDGE[] bridges, Callback callback, string debugAddr)
 		{
-			bool flag2 = InitializeTunnel(bridges, callback, debugAddr);
-			m_bInit = flag2;
-			return flag2;
+			m_bInit = InitializeTunnel(bridges, callback, debugAddr);
+			return m_bInit;
 		}
 
 		public unsafe int getLocalSIPPort(int nBridgeID)
@@ -64,9 +63,8 @@ namespace EvriLix
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool tunnelInit(EVRILIXBRIDGE[] bridges, Callback callback, string debugAddr)
 		{
-			bool flag2 = InitializeTunnel(bridges, callback, debugAddr);
-			m_bInit = flag2;
-			return flag2;
+			m_bInit = InitializeTunnel(bridges, callback, debugAddr);
+			return m_bInit;
 		}
 
 		private unsafe int tunnelGetLocalSIPPort(int nBridgeID)
