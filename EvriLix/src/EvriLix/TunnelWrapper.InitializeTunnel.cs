@@ -37,7 +37,7 @@ namespace EvriLix
 			return true;
 		}
 
-		private unsafe void OnTunnelNotify(int bridgeId, int status, sbyte* text, sbyte* text2)
+		private unsafe void OnTunnelNotify(int bridgeId, int status, sbyte* remoteAddr, sbyte* errorText)
 		{
 			_localCallBack.onState(bridgeId, status);
 		}

@@ -6,7 +6,7 @@ namespace EvriLix
 {
 	public partial class TunnelWrapper : IDisposable
 	{
-		private unsafe delegate void TunnelNotifyCallbackDelegate(int p0, int p1, sbyte* p2, sbyte* p3);
+		private unsafe delegate void TunnelNotifyCallbackDelegate(int bridgeId, int status, sbyte* remoteAddr, sbyte* errorText);
 
 		private bool m_bInit;
 
