@@ -46,10 +46,10 @@ namespace MyPhoneClientChannelNet.Interfaces
 
                 binding.Name = "MPWebServiceSoap";
                 binding.MaxBufferSize = Int32.MaxValue;
-                binding.MaxBufferPoolSize = 2147483647L;
+                binding.MaxBufferPoolSize = Int32.MaxValue;
                 binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
                 binding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
-                binding.MaxReceivedMessageSize = 2147483647L;
+                binding.MaxReceivedMessageSize = Int32.MaxValue;
                 binding.SendTimeout = TimeSpan.FromSeconds(timeout);
                 binding.OpenTimeout = TimeSpan.FromSeconds(20);
                 binding.CloseTimeout = TimeSpan.FromSeconds(20);
