@@ -34,9 +34,9 @@ namespace MyPhoneClientChannelNet.Interfaces
                 binding = new BasicHttpBinding(configurationName);
             else
             {
-                var tosCfg = ConfigurationManager.AppSettings["RequestTimeout"];
+                var timeoutSetting = ConfigurationManager.AppSettings["RequestTimeout"];
                 int timeout;
-                if (!int.TryParse(tosCfg, out timeout))
+                if (!int.TryParse(timeoutSetting, out timeout))
                     timeout = 60;
 
                 if (address.Uri.Scheme.Equals("https"))
