@@ -571,12 +571,12 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 return;
             DateTime dtClientTimeStop = DateTime.UtcNow;
 
-            DateTime dtServerArrivedAt = (DateTime)response.ArrivedAtServerLocalUTCtime;
+            DateTime dtServerArrivedAt = response.ArrivedAtServerLocalUTCtime;
             // The server sends the time and the millisecond part separately; both are added to get
             // a full timestamp.
             dtServerArrivedAt += TimeSpan.FromMilliseconds(response.ArrivedAtMSecs.Value);
 
-            DateTime dtServerSentAt = (DateTime)response.SentAtServerLocalUTCtime;
+            DateTime dtServerSentAt = response.SentAtServerLocalUTCtime;
             dtServerSentAt += TimeSpan.FromMilliseconds(response.SentAtMSecs.Value);
 
             // Offset is the mean of the two one-way differences, which cancels the network delay
