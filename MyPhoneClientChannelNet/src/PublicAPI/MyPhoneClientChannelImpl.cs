@@ -274,42 +274,42 @@ namespace MyPhoneClientChannelNet.PublicAPI
             }
         }
 
-        private void PartialUpdate(Groups a)
+        private void PartialUpdate(Groups update)
         {
             // Remove, or a change of permission to not allowed, on the local group clears the
             // cache, which stops later partial updates until a new full snapshot arrives.
-            if (((a.FromLocalPbx != null) && a.FromLocalPbx.Value) || String.IsNullOrEmpty(a.BridgeNumber))
+            if (((update.FromLocalPbx != null) && update.FromLocalPbx.Value) || String.IsNullOrEmpty(update.BridgeNumber))
             {
                 // update for top-level pbx group
                 if (localGroups == null)
                     return;
 
-                if (a.Action == ActionType.Deleted || (a.IsAllowed.HasValue && !a.IsAllowed.Value))
+                if (update.Action == ActionType.Deleted || (update.IsAllowed.HasValue && !update.IsAllowed.Value))
                     localGroups = null;
                 else
                 {
                     lock (syncLocGrp)
-                        UpdateGroup(localGroups, a);
+                        UpdateGroup(localGroups, update);
                 }
             }
             else
             {
                 // Remote groups are keyed by bridge number. An unknown bridge is added only from a
                 // full, allowed update, and partial updates for it are ignored.
-                var group = remoteGroups.Find((x) => x.BridgeNumber.Equals(a.BridgeNumber));
+                var group = remoteGroups.Find((x) => x.BridgeNumber.Equals(update.BridgeNumber));
                 if (group == null)
                 {
-                    if (a.Action == ActionType.FullUpdate && (!a.IsAllowed.HasValue || a.IsAllowed.Value))
+                    if (update.Action == ActionType.FullUpdate && (!update.IsAllowed.HasValue || update.IsAllowed.Value))
                     {
-                        base.OnServerEvent(a);
+                        base.OnServerEvent(update);
                         lock (syncRemGrp)
-                            remoteGroups.Add(Serializer.DeepClone(a));
-                        contactDb.AddGroups(a);
+                            remoteGroups.Add(Serializer.DeepClone(update));
+                        contactDb.AddGroups(update);
                     }
                 }
-                else if (a.Action == ActionType.Deleted || (a.IsAllowed.HasValue && !a.IsAllowed.Value))
+                else if (update.Action == ActionType.Deleted || (update.IsAllowed.HasValue && !update.IsAllowed.Value))
                 {
-                    base.OnServerEvent(a);
+                    base.OnServerEvent(update);
                     lock (syncRemGrp)
                         remoteGroups.Remove(group);
                     contactDb.RemoveGroups(group);
@@ -317,8 +317,8 @@ namespace MyPhoneClientChannelNet.PublicAPI
                 else
                 {
                     lock (syncRemGrp)
-                        UpdateGroup(group, a);
-                    contactDb.UpdateGroups(group, a);
+                        UpdateGroup(group, update);
+                    contactDb.UpdateGroups(group, update);
                 }
             }
         }
