@@ -533,11 +533,11 @@ namespace MyPhoneClientChannelNet.Implementation
 
         public bool Reconnect()
         {
-            string u = user, p = password; // Logout forgets the credentials the login below uses
+            string savedUser = user, savedPassword = password; // Logout forgets the credentials the login below uses
             if (IsConnected)
                 Logout();
-            user = u;
-            password = p;
+            user = savedUser;
+            password = savedPassword;
 
             var li = doLogin();
             if (li == null || li.IsAuthenticated == null || !li.IsAuthenticated.Value)
