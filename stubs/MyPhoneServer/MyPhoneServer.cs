@@ -173,7 +173,7 @@ namespace MyPhoneServer
             return Utilities.BinaryToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text)));
         }
 
-        static string A(XmlElement e, string name)
+        static string Attr(XmlElement e, string name)
         {
             return e.HasAttribute(name) ? e.GetAttribute(name) : null;
         }
@@ -190,8 +190,8 @@ namespace MyPhoneServer
 
         static MyExtensionInfo MyInfo(XmlElement u)
         {
-            return new MyExtensionInfo { Action = ActionType.FullUpdate, Id = int.Parse(u.GetAttribute("id")), Number = A(u, "number"),
-                FirstName = A(u, "first"), LastName = A(u, "last"), MobileNumber = A(u, "mobile"), Email = A(u, "email") };
+            return new MyExtensionInfo { Action = ActionType.FullUpdate, Id = int.Parse(u.GetAttribute("id")), Number = Attr(u, "number"),
+                FirstName = Attr(u, "first"), LastName = Attr(u, "last"), MobileNumber = Attr(u, "mobile"), Email = Attr(u, "email") };
         }
 
         static IExtensible Unserved(object[] args)
@@ -232,10 +232,10 @@ namespace MyPhoneServer
         // A group of the data file; member gives the element that holds each member's number, names and mobile.
         static Group ToGroup(XmlElement g, Func<XmlElement, XmlElement> member)
         {
-            var group = new Group { Action = ActionType.FullUpdate, Id = int.Parse(g.GetAttribute("id")), Name = A(g, "name"), Members = new GroupMembers { Action = ActionType.FullUpdate } };
+            var group = new Group { Action = ActionType.FullUpdate, Id = int.Parse(g.GetAttribute("id")), Name = Attr(g, "name"), Members = new GroupMembers { Action = ActionType.FullUpdate } };
             foreach (var e in g.SelectNodes("member").Cast<XmlElement>().Select(member))
-                group.Members.Items.Add(new GroupMember { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), ExtensionNumber = A(e, "number"),
-                    FirstName = A(e, "first"), LastName = A(e, "last"), MobileNumber = A(e, "mobile") });
+                group.Members.Items.Add(new GroupMember { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), ExtensionNumber = Attr(e, "number"),
+                    FirstName = Attr(e, "first"), LastName = Attr(e, "last"), MobileNumber = Attr(e, "mobile") });
             return group;
         }
 
@@ -247,12 +247,12 @@ namespace MyPhoneServer
             var messages = new List<IExtensible> { MyInfo(s.User) };
             foreach (var r in All("remotepbx"))
             {
-                var remote = new Groups { Action = ActionType.FullUpdate, FromLocalPbx = false, RemotePbx = A(r, "name"), BridgeNumber = A(r, "bridge"), Prefix = A(r, "prefix") };
+                var remote = new Groups { Action = ActionType.FullUpdate, FromLocalPbx = false, RemotePbx = Attr(r, "name"), BridgeNumber = Attr(r, "bridge"), Prefix = Attr(r, "prefix") };
                 remote.Items.AddRange(r.SelectNodes("group").Cast<XmlElement>().Select(g => ToGroup(g, m => m)));
                 messages.Add(remote);
             }
             var parkings = new Parkings { Action = ActionType.FullUpdate };
-            parkings.Items.AddRange(All("parking").Select(p => new ParkingInfo { Action = ActionType.FullUpdate, Id = int.Parse(p.GetAttribute("id")), Name = A(p, "name"), Number = A(p, "number") }));
+            parkings.Items.AddRange(All("parking").Select(p => new ParkingInfo { Action = ActionType.FullUpdate, Id = int.Parse(p.GetAttribute("id")), Name = Attr(p, "name"), Number = Attr(p, "number") }));
             var groups = new Groups { Action = ActionType.FullUpdate, FromLocalPbx = true };
             groups.Items.AddRange(All("group").Select(g => ToGroup(g, m => Extension(m.GetAttribute("number")))));
             messages.Add(parkings);
@@ -272,8 +272,8 @@ namespace MyPhoneServer
         {
             var r = new ResponseGetExtensions();
             foreach (var e in All("extension"))
-                r.Items.Add(new ExtensionInfo { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), Type = DnType.Extension, Number = A(e, "number"),
-                    FirstName = A(e, "first"), LastName = A(e, "last"), MobileNumber = A(e, "mobile"), EmailAddress = A(e, "email") });
+                r.Items.Add(new ExtensionInfo { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), Type = DnType.Extension, Number = Attr(e, "number"),
+                    FirstName = Attr(e, "first"), LastName = Attr(e, "last"), MobileNumber = Attr(e, "mobile"), EmailAddress = Attr(e, "email") });
             return r;
         }
 
@@ -282,10 +282,10 @@ namespace MyPhoneServer
         {
             var q = gm.LookupContact;
             var all = All("contact").Select(c => new Contact { Action = ActionType.FullUpdate, Id = int.Parse(c.GetAttribute("id")), ContactType = ContactType.CompanyPhonebook,
-                FirstName = A(c, "first"), LastName = A(c, "last"), Company = A(c, "company"), Number = A(c, "number") });
+                FirstName = Attr(c, "first"), LastName = Attr(c, "last"), Company = Attr(c, "company"), Number = Attr(c, "number") });
             if (q.ExtIncluded == true)
                 all = all.Concat(All("extension").Select(e => new Contact { Action = ActionType.FullUpdate, Id = int.Parse(e.GetAttribute("id")), ContactType = ContactType.LocalUser,
-                    FirstName = A(e, "first"), LastName = A(e, "last"), ExtensionNumber = A(e, "number"), Number = A(e, "mobile"), AddressNumberOrData5 = A(e, "email") }));
+                    FirstName = Attr(e, "first"), LastName = Attr(e, "last"), ExtensionNumber = Attr(e, "number"), Number = Attr(e, "mobile"), AddressNumberOrData5 = Attr(e, "email") }));
             var found = all.Where(c => string.IsNullOrEmpty(q.Input) || new[] { c.GetDisplayName(), c.Number, c.ExtensionNumber }
                 .Any(t => t != null && t.IndexOf(q.Input, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
             var r = new ResponseLookup { TotalCount = found.Count };
