@@ -133,7 +133,7 @@ namespace Softphone.Tests
             Assert.InRange(delta.TotalSeconds, 3599.5, 3600.5);
         }
 
-        static Group G(ActionType action, int id, string name, params GroupMember[] members)
+        static Group NewGroup(ActionType action, int id, string name, params GroupMember[] members)
         {
             var g = new Group { Action = action, Id = id, Name = name, Members = new GroupMembers { Action = action } };
             g.Members.Items.AddRange(members);
@@ -152,9 +152,9 @@ namespace Softphone.Tests
             Assert.NotSame(first, my);
             Assert.Equal(new object[] { 2, "102", null }, new object[] { my.Id, my.Number, my.FirstName });
 
-            var groups = new Groups { Action = ActionType.FullUpdate, Items = { G(ActionType.FullUpdate, 1, "Sales"), G(ActionType.FullUpdate, 2, "Support") } };
+            var groups = new Groups { Action = ActionType.FullUpdate, Items = { NewGroup(ActionType.FullUpdate, 1, "Sales"), NewGroup(ActionType.FullUpdate, 2, "Support") } };
             JoinTool.Merge(ref groups, new Groups { Action = ActionType.Updated, Items = {
-                new Group { Action = ActionType.Updated, Id = 1, Name = "Sales EU" }, new Group { Action = ActionType.Deleted, Id = 2 }, G(ActionType.Inserted, 3, "Ops") } });
+                new Group { Action = ActionType.Updated, Id = 1, Name = "Sales EU" }, new Group { Action = ActionType.Deleted, Id = 2 }, NewGroup(ActionType.Inserted, 3, "Ops") } });
             Assert.Equal(new[] { "1 Sales EU", "3 Ops" }, groups.Items.Select(g => g.Id + " " + g.Name).OrderBy(x => x));
             JoinTool.Merge(ref groups, new Groups { Action = ActionType.Updated });
             Assert.Equal(2, groups.Items.Count);
@@ -165,15 +165,15 @@ namespace Softphone.Tests
         {
             var db = new ContactDb();
             var member = new GroupMember { Action = ActionType.FullUpdate, Id = 7, ExtensionNumber = "101", FirstName = "Anna", LastName = "Berg", MobileNumber = "+49170" };
-            var full = new Groups { Action = ActionType.FullUpdate, Prefix = "*1", Items = { G(ActionType.FullUpdate, 1, "Sales", member) } };
+            var full = new Groups { Action = ActionType.FullUpdate, Prefix = "*1", Items = { NewGroup(ActionType.FullUpdate, 1, "Sales", member) } };
             db.AddGroups(full);
             Assert.Equal(new[] { "Anna Berg", "Anna Berg", "-" }, new[] { "*1101", "*1+49170", "101" }.Select(n => db.LookupContactName(n, "-")));
 
             member.FirstName = "Anne"; // full holds the merged state
-            db.UpdateGroups(full, new Groups { Items = { G(ActionType.Updated, 1, null, new GroupMember { Action = ActionType.Updated, Id = 7, FirstName = "Anne" }) } });
+            db.UpdateGroups(full, new Groups { Items = { NewGroup(ActionType.Updated, 1, null, new GroupMember { Action = ActionType.Updated, Id = 7, FirstName = "Anne" }) } });
             Assert.Equal("Anne Berg", db.LookupContactName("*1101", "-"));
 
-            db.UpdateGroups(full, new Groups { Items = { G(ActionType.Updated, 1, null, new GroupMember { Action = ActionType.Deleted, Id = 7 }) } });
+            db.UpdateGroups(full, new Groups { Items = { NewGroup(ActionType.Updated, 1, null, new GroupMember { Action = ActionType.Deleted, Id = 7 }) } });
             Assert.Equal(new[] { "-", "-" }, new[] { "*1101", "*1+49170" }.Select(n => db.LookupContactName(n, "-")));
         }
     }
