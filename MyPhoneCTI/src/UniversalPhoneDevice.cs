@@ -74,16 +74,16 @@ namespace MyPhoneCTI
             return true;
         }
 
-        bool LoadByModel(XmlNode defs, Registration reg)
+        bool LoadByModel(XmlNode modelnode, Registration reg)
         {
             _supported_model = true;
             try
             {
-                XmlNode doc = defs.ParentNode.ParentNode;
+                XmlNode profile = modelnode.ParentNode.ParentNode;
 
                 #region -- Load Supported Functions --
 
-                XmlNodeList supp_funcs = doc.SelectNodes("supportedfunctions/supported");
+                XmlNodeList supp_funcs = profile.SelectNodes("supportedfunctions/supported");
                 _supp_funcs.Clear();
                 foreach (XmlNode supp in supp_funcs)
                 {
@@ -93,48 +93,48 @@ namespace MyPhoneCTI
 
                 #region -- Load CTICommands --
                 
-                XmlNode cmd = doc.SelectSingleNode("cticommands/option[@value=\"make_call\"]");
+                XmlNode cmd = profile.SelectSingleNode("cticommands/option[@value=\"make_call\"]");
                 if (cmd != null)
                 {
                     _make_call_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"answer_call\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"answer_call\"]");
                 if (cmd != null)
                 {
                     _answer_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"reject\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"reject\"]");
                 if (cmd != null)
                 {
                     _reject_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"speaker\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"speaker\"]");
                 if (cmd != null)
                 {
                     _speaker_onoff_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"mute\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"mute\"]");
                 if (cmd != null)
                 {
                     _mute_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"hold\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"hold\"]");
                 if (cmd != null)
                 {
                     _hold_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"bxfer\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"bxfer\"]");
                 if (cmd != null)
                 {
                     _bxfer_cmd = new CTICommand(cmd.InnerText);
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"transfer\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"transfer\"]");
                 if (cmd != null)
                 {
                     _transfer_cmd = new CTICommand(cmd.InnerText);
                 }
 
-                cmd = doc.SelectSingleNode("cticommands/@delim");
+                cmd = profile.SelectSingleNode("cticommands/@delim");
                 if (cmd != null)
                 {
                     _token_delim = cmd.InnerText;
@@ -144,18 +144,18 @@ namespace MyPhoneCTI
                 for (char i = '0'; i <= '9'; ++i)
                 {
                     XPath = String.Format("cticommands/option[@value=\"send_dtmf_{0}\"]", i);
-                    cmd = doc.SelectSingleNode(XPath);
+                    cmd = profile.SelectSingleNode(XPath);
                     if (cmd != null)
                     {
                         _dtmf_cmds.Add(i, new CTICommand(cmd.InnerText));
                     }
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"send_dtmf_*\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"send_dtmf_*\"]");
                 if (cmd != null)
                 {
                     _dtmf_cmds.Add('*', new CTICommand(cmd.InnerText));
                 }
-                cmd = doc.SelectSingleNode("cticommands/option[@value=\"send_dtmf_#\"]");
+                cmd = profile.SelectSingleNode("cticommands/option[@value=\"send_dtmf_#\"]");
                 if (cmd != null)
                 {
                     _dtmf_cmds.Add('#', new CTICommand(cmd.InnerText));
