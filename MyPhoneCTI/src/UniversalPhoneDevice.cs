@@ -140,11 +140,9 @@ namespace MyPhoneCTI
                     _token_delim = cmd.InnerText;
                 }
 
-                String XPath;
                 for (char i = '0'; i <= '9'; ++i)
                 {
-                    XPath = String.Format("cticommands/option[@value=\"send_dtmf_{0}\"]", i);
-                    cmd = profile.SelectSingleNode(XPath);
+                    cmd = profile.SelectSingleNode(String.Format("cticommands/option[@value=\"send_dtmf_{0}\"]", i));
                     if (cmd != null)
                     {
                         _dtmf_cmds.Add(i, new CTICommand(cmd.InnerText));
