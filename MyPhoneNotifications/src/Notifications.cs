@@ -477,22 +477,20 @@ namespace MyPhone.Notifications
     {
 		public override string ToString()
 		{
-			// The cast does not change the value. A null Number is concatenated as an empty string
-			// below.
-			var num = (string)Number;
+			// A null Number is concatenated as an empty string below.
 			
 			// When Type is null none of the branches match, so the final format is used and the
 			// null Type renders as empty text.
 			if (Type==DnType.Extension)
 			{
-				return num + " " + LastName + " " + FirstName;
+				return Number + " " + LastName + " " + FirstName;
 			}
 			else if (Type==DnType.Queue || Type==DnType.IVR || Type==DnType.RingGroup)
 			{
-				return Type + " - " + num + " " + LastName;
+				return Type + " - " + Number + " " + LastName;
 			}
 
-			return Type + " - " + num;
+			return Type + " - " + Number;
 		}
 
 		/// <summary>
