@@ -61,8 +61,7 @@ namespace MyPhone.Notifications
         lock (typeof(Serializer))
           Serializer.Serialize(stream, gmess);
 
-        byte[] res = stream.ToArray();
-        return res;
+        return stream.ToArray();
       }
     }
 
