@@ -23,7 +23,7 @@ namespace MyPhone.Notifications
 		/// on the wire.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Folder", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public UsersFolder? Folder
 		{
 			get { return _Folder; }
@@ -58,7 +58,7 @@ namespace MyPhone.Notifications
 		/// </summary>
 		private readonly List<string> _Files = new List<string>();
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Folder", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public UsersFolder? Folder
 		{
 			get { return _Folder; }
@@ -96,7 +96,7 @@ namespace MyPhone.Notifications
 		private string _File;
 
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Folder", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public UsersFolder? Folder
 		{
 			get { return _Folder; }
@@ -157,7 +157,7 @@ namespace MyPhone.Notifications
 		private Contact _Update;
 
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Update", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public Contact Update
 		{
 			get { return _Update; }
@@ -212,7 +212,7 @@ namespace MyPhone.Notifications
 		/// with arrival at 40 and departure at 50, gives 100 - (50 - 40) = 90 ms.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ArrivedAtServerLocalUTCtime", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public DateTime ArrivedAtServerLocalUTCtime
 		{
 			get { return _ArrivedAtServerLocalUTCtime; }
@@ -220,7 +220,7 @@ namespace MyPhone.Notifications
 		}
 
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"SentAtServerLocalUTCtime", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public DateTime SentAtServerLocalUTCtime
 		{
 			get { return _SentAtServerLocalUTCtime; }
@@ -228,7 +228,7 @@ namespace MyPhone.Notifications
 		}
 
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"ArrivedAtMSecs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public int? ArrivedAtMSecs
 		{
 			get { return _ArrivedAtMSecs; }
@@ -236,7 +236,7 @@ namespace MyPhone.Notifications
 		}
 
 		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"SentAtMSecs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public int? SentAtMSecs
 		{
 			get { return _SentAtMSecs; }
@@ -276,7 +276,7 @@ namespace MyPhone.Notifications
         /// Optional. Only written when set, so zero is still sent.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"AgentId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((string)null)]
+        [global::System.ComponentModel.DefaultValue(null)]
         public int? AgentId
         {
             get { return _AgentId; }
@@ -377,7 +377,7 @@ namespace MyPhone.Notifications
         /// it from absent.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"CanModifyCompanyBook", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue((string)null)]
+        [global::System.ComponentModel.DefaultValue(null)]
         public bool? CanModifyCompanyBook
         {
             get { return _CanModifyCompanyBook; }

@@ -55,7 +55,7 @@ namespace MyPhone.Notifications
         /// value is therefore still written, and the receiver can tell "not allowed" from "not
         /// sent".
         /// </summary>
-        [ProtoMember(4, IsRequired=false, Name="AllowChangePresence", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(4, IsRequired=false, Name="AllowChangePresence", DataFormat=DataFormat.Default), DefaultValue(null)]
         public bool? AllowChangePresence
         {
             get
@@ -88,7 +88,7 @@ namespace MyPhone.Notifications
         /// <summary>
         /// A null string is not written, so the receiver keeps whatever Name it already had.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(3, IsRequired=false, Name="Name", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(3, IsRequired=false, Name="Name", DataFormat=DataFormat.Default)]
         public string Name
         {
             get
@@ -105,7 +105,7 @@ namespace MyPhone.Notifications
         /// The visibility flags use tags 5 to 8 in a different order from the property order here.
         /// The numbers, not the order, must match the peer.
         /// </summary>
-        [ProtoMember(6, IsRequired=false, Name="ShowGroupCalls", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(6, IsRequired=false, Name="ShowGroupCalls", DataFormat=DataFormat.Default), DefaultValue(null)]
         public bool? ShowGroupCalls
         {
             get
@@ -118,7 +118,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(5, IsRequired=false, Name="ShowGroupMembers", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(5, IsRequired=false, Name="ShowGroupMembers", DataFormat=DataFormat.Default)]
         public bool? ShowGroupMembers
         {
             get
@@ -131,7 +131,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(8, IsRequired=false, Name="ShowMyCalls", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(8, IsRequired=false, Name="ShowMyCalls", DataFormat=DataFormat.Default), DefaultValue(null)]
         public bool? ShowMyCalls
         {
             get
@@ -144,7 +144,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(7, IsRequired=false, Name="ShowMyPresence", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(7, IsRequired=false, Name="ShowMyPresence", DataFormat=DataFormat.Default), DefaultValue(null)]
         public bool? ShowMyPresence
         {
             get
@@ -246,7 +246,7 @@ namespace MyPhone.Notifications
         /// CallerID is tag 4 and CallerName is tag 3. The property order here is the reverse of the
         /// wire order.
         /// </summary>
-        [ProtoMember(4, IsRequired=false, Name="CallerID", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(4, IsRequired=false, Name="CallerID", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string CallerID
         {
             get
@@ -259,7 +259,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(3, IsRequired=false, Name="CallerName", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(3, IsRequired=false, Name="CallerName", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string CallerName
         {
             get
@@ -411,7 +411,7 @@ namespace MyPhone.Notifications
         /// DataFormat.Default on a DateTime makes protobuf-net use its own time encoding. A peer
         /// must use the same library convention to read it.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(8, IsRequired=false, Name="AnsweredAt", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(8, IsRequired=false, Name="AnsweredAt", DataFormat=DataFormat.Default)]
         public DateTime AnsweredAt
         {
             get
@@ -440,7 +440,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(4, IsRequired=false, Name="Owner", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(4, IsRequired=false, Name="Owner", DataFormat=DataFormat.Default)]
         public string Owner
         {
             get
@@ -457,7 +457,7 @@ namespace MyPhone.Notifications
         /// RoutingTo is tag 6 and TalkingTo is tag 5, so the wire order differs from the order of
         /// these properties.
         /// </summary>
-        [ProtoMember(6, IsRequired=false, Name="RoutingTo", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(6, IsRequired=false, Name="RoutingTo", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string RoutingTo
         {
             get
@@ -474,7 +474,7 @@ namespace MyPhone.Notifications
         /// StartedAt is tag 7 and AnsweredAt is tag 8. Any new time member needs a tag not used
         /// here, starting at 9.
         /// </summary>
-        [ProtoMember(7, IsRequired=false, Name="StartedAt", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(7, IsRequired=false, Name="StartedAt", DataFormat=DataFormat.Default), DefaultValue(null)]
         public DateTime StartedAt
         {
             get
@@ -487,7 +487,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(5, IsRequired=false, Name="TalkingTo", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(5, IsRequired=false, Name="TalkingTo", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string TalkingTo
         {
             get
@@ -573,7 +573,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(4, IsRequired=false, Name="DisplayName", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(4, IsRequired=false, Name="DisplayName", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string DisplayName
         {
             get
@@ -599,7 +599,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(3, IsRequired=false, Name="Number", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(3, IsRequired=false, Name="Number", DataFormat=DataFormat.Default)]
         public string Number
         {
             get
@@ -616,7 +616,7 @@ namespace MyPhone.Notifications
         /// Status is a nullable enum written as a varint. Null means the status was not sent, which
         /// is not the same as the enum's zero value.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(5, IsRequired=false, Name="Status", DataFormat=DataFormat.TwosComplement)]
+        [DefaultValue(null), ProtoMember(5, IsRequired=false, Name="Status", DataFormat=DataFormat.TwosComplement)]
         public ConferenceParticipantStatus? Status
         {
             get
@@ -683,7 +683,7 @@ namespace MyPhone.Notifications
         /// <summary>
         /// Cancelled is tag 12, the highest tag used in this message.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(12, IsRequired=false, Name="Cancelled", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(12, IsRequired=false, Name="Cancelled", DataFormat=DataFormat.Default)]
         public bool? Cancelled
         {
             get
@@ -696,7 +696,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(5, IsRequired=false, Name="Description", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(5, IsRequired=false, Name="Description", DataFormat=DataFormat.Default)]
         public string Description
         {
             get
@@ -709,7 +709,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(7, IsRequired=false, Name="EndAt", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(7, IsRequired=false, Name="EndAt", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string EndAt
         {
             get
@@ -735,7 +735,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(8, IsRequired=false, Name="IsActive", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(8, IsRequired=false, Name="IsActive", DataFormat=DataFormat.Default), DefaultValue(null)]
         public bool? IsActive
         {
             get
@@ -748,7 +748,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(9, IsRequired=false, Name="IsScheduled", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(9, IsRequired=false, Name="IsScheduled", DataFormat=DataFormat.Default)]
         public bool? IsScheduled
         {
             get
@@ -761,7 +761,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(4, IsRequired=false, Name="Name", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(4, IsRequired=false, Name="Name", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string Name
         {
             get
@@ -774,7 +774,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(3, IsRequired=false, Name="Participants", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(3, IsRequired=false, Name="Participants", DataFormat=DataFormat.Default)]
         public ConferenceParticipants Participants
         {
             get
@@ -787,7 +787,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(10, IsRequired=false, Name="PinCode", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(10, IsRequired=false, Name="PinCode", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string PinCode
         {
             get
@@ -800,7 +800,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(11, IsRequired=false, Name="ScheduleID", DataFormat=DataFormat.TwosComplement)]
+        [DefaultValue(null), ProtoMember(11, IsRequired=false, Name="ScheduleID", DataFormat=DataFormat.TwosComplement)]
         public int? ScheduleID
         {
             get
@@ -813,7 +813,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(6, IsRequired=false, Name="StartAt", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(6, IsRequired=false, Name="StartAt", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string StartAt
         {
             get
@@ -862,7 +862,7 @@ namespace MyPhone.Notifications
         /// DeleteSchedule is a nullable flag at tag 12. Null leaves the choice to the receiver, as
         /// it is not written.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(12, IsRequired=false, Name="DeleteSchedule", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(12, IsRequired=false, Name="DeleteSchedule", DataFormat=DataFormat.Default)]
         public bool? DeleteSchedule
         {
             get
@@ -878,7 +878,7 @@ namespace MyPhone.Notifications
         /// <summary>
         /// 0xb is tag 11, the same numbering as the decimal tags around it.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(0xb, IsRequired=false, Name="EmailBody", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(0xb, IsRequired=false, Name="EmailBody", DataFormat=DataFormat.Default)]
         public string EmailBody
         {
             get
@@ -895,7 +895,7 @@ namespace MyPhone.Notifications
         /// Emails, Moderators and InternalParticipants are each a single string rather than a
         /// repeated member, so any list inside them is packed into that one string.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(10, IsRequired=false, Name="Emails", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(10, IsRequired=false, Name="Emails", DataFormat=DataFormat.Default)]
         public string Emails
         {
             get
@@ -908,7 +908,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(3, IsRequired=false, Name="EndAtUTC", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(3, IsRequired=false, Name="EndAtUTC", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string EndAtUTC
         {
             get
@@ -921,7 +921,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(5, IsRequired=false, Name="Description", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(5, IsRequired=false, Name="Description", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string Description
         {
             get
@@ -934,7 +934,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(8, IsRequired=false, Name="ConferencePIN", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(8, IsRequired=false, Name="ConferencePIN", DataFormat=DataFormat.Default)]
         public string ConferencePIN
         {
             get
@@ -950,7 +950,7 @@ namespace MyPhone.Notifications
         /// <summary>
         /// Id is optional here, unlike in the state messages. A null Id is simply not written.
         /// </summary>
-        [ProtoMember(1, IsRequired=false, Name="Id", DataFormat=DataFormat.TwosComplement), DefaultValue((string) null)]
+        [ProtoMember(1, IsRequired=false, Name="Id", DataFormat=DataFormat.TwosComplement), DefaultValue(null)]
         public int? Id
         {
             get
@@ -966,7 +966,7 @@ namespace MyPhone.Notifications
         /// <summary>
         /// Tag 13 is the highest in this message, so the next new member must use 14 or higher.
         /// </summary>
-        [ProtoMember(13, IsRequired=false, Name="InternalParticipants", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(13, IsRequired=false, Name="InternalParticipants", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string InternalParticipants
         {
             get
@@ -979,7 +979,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(6, IsRequired=false, Name="Moderators", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(6, IsRequired=false, Name="Moderators", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string Moderators
         {
             get
@@ -992,7 +992,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(7, IsRequired=false, Name="DisableUserInteractions", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(7, IsRequired=false, Name="DisableUserInteractions", DataFormat=DataFormat.Default), DefaultValue(null)]
         public bool? DisableUserInteractions
         {
             get
@@ -1005,7 +1005,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(9, IsRequired=false, Name="ExternalNumberOfConference", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(9, IsRequired=false, Name="ExternalNumberOfConference", DataFormat=DataFormat.Default)]
         public string ExternalNumberOfConference
         {
             get
@@ -1018,7 +1018,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [ProtoMember(4, IsRequired=false, Name="Name", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(4, IsRequired=false, Name="Name", DataFormat=DataFormat.Default), DefaultValue(null)]
         public string Name
         {
             get
@@ -1031,7 +1031,7 @@ namespace MyPhone.Notifications
             }
         }
 
-        [DefaultValue((string) null), ProtoMember(2, IsRequired=false, Name="StartAtUTC", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(2, IsRequired=false, Name="StartAtUTC", DataFormat=DataFormat.Default)]
         public string StartAtUTC
         {
             get
