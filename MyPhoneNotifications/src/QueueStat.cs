@@ -124,9 +124,9 @@ namespace MyPhone.Notifications
           // The agent list carries its own Action, printed apart from the queue's.
           str.AppendFormat("Agents - {0}", Agents.Action);
           str.AppendLine();
-          foreach (QueueAgent c in Agents.Items)
+          foreach (QueueAgent agent in Agents.Items)
           {
-            str.AppendLine(c.ToString());
+            str.AppendLine(agent.ToString());
           }
         }
       }
