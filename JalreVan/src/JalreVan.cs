@@ -190,7 +190,7 @@ namespace JalreVan
                 fw = new BinaryWriter(File.Open(fileTo, FileMode.Create, FileAccess.Write, FileShare.Read));
 
                 respStr = resp.GetResponseStream();
-                byte[] read = new byte[65536];//64K buffer
+                byte[] buffer = new byte[65536];//64K buffer
 
                 SetProgressMax(progressBar1, (int)Math.Max(totalLength, 0)); //no length: the bar stays empty
                 total = 0;
@@ -198,10 +198,10 @@ namespace JalreVan
                 DateTime dtStart = DateTime.Now;
                 while (respStr.CanRead)
                 {
-                    int bytesRead = respStr.Read(read, 0, read.Length);
+                    int bytesRead = respStr.Read(buffer, 0, buffer.Length);
                     if (totalLength >= 0) IncrementProgressVal(progressBar1, bytesRead, lblPercents);
                     if (bytesRead == 0) break;
-                    fw.Write(read, 0, bytesRead);
+                    fw.Write(buffer, 0, bytesRead);
                     total += bytesRead;
                     TimeSpan ts = DateTime.Now - dtStart;
                     this.Invoke((Action)(()=>{
