@@ -46,8 +46,7 @@ namespace JalreVan
 
             if (Process.GetCurrentProcess().ProcessName.Equals("JalreVan"))
             {
-                var tmp = Process.GetProcessesByName("tmpJalreVan");
-                if (tmp.Length > 0)
+                if (Process.GetProcessesByName("tmpJalreVan").Length > 0)
                     return;
                 if (File.Exists("tmpJalreVan.exe")) File.Delete("tmpJalreVan.exe");
                 if (File.Exists("tmpJalreVan.exe.config")) File.Delete("tmpJalreVan.exe.config");
