@@ -34,8 +34,7 @@ namespace JalreVan
             this.InitializeComponent();
             Thread.Sleep(100);
 
-            ThreadStart start = new ThreadStart(MainThread);
-            Thread th = new Thread(start);
+            Thread th = new Thread(MainThread);
             th.Start();
             ThreadPool.QueueUserWorkItem((o) =>
             {
