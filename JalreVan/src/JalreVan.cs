@@ -282,13 +282,13 @@ namespace JalreVan
             FileStream outStream = File.Create(filePath);
             try
             {
-                int maxSize = 32 * 1024;
-                byte[] buff = new byte[maxSize];
+                int size = 32 * 1024;
+                byte[] buff = new byte[size];
 
-                while (maxSize > 0)
+                while (size > 0)
                 {
-                    maxSize = s.Read(buff, 0, buff.Length);
-                    if (maxSize > 0) outStream.Write(buff, 0, maxSize);
+                    size = s.Read(buff, 0, buff.Length);
+                    if (size > 0) outStream.Write(buff, 0, size);
                 }
             }
             finally
