@@ -893,9 +893,9 @@ internal partial class Module1
 
     internal static unsafe void ForwardLogMessage(DorneRen.LoggerDotNet* _this, uint mask, DorneRen.OBLEREXLogMessage* msg)
     {
-        // The mask is ignored. Every message is turned into LogEventArgs through bhb and passed to
-        // OBLEREXBizInterface.DoLog.
-        DorneRen.OBLEREXBizInterface.DoLog(new DorneRen.OBLEREXBizInterface.LogEventArgs(bhb(msg)));
+        // The mask is ignored. Every message is turned into LogEventArgs through GetLogMessageText
+        // and passed to OBLEREXBizInterface.DoLog.
+        DorneRen.OBLEREXBizInterface.DoLog(new DorneRen.OBLEREXBizInterface.LogEventArgs(GetLogMessageText(msg)));
     }
 
     internal static unsafe void SetDefaultStun(GlobalSettings* _this, std.bo* defStun)

@@ -13,7 +13,7 @@ internal partial class Module1
     static unsafe GlobalSettings** globalSettings;
 
     /// <summary>The engine's global settings: a slot holding the settings block, made on first use.</summary>
-    internal static unsafe GlobalSettings** CF()
+    internal static unsafe GlobalSettings** GetGlobalSettings()
     {
         if (globalSettings == null)
         {
@@ -26,7 +26,7 @@ internal partial class Module1
         return globalSettings;
     }
 
-    internal static unsafe bool ayi(GlobalSettings* settings)
+    internal static unsafe bool IsVideoEnabled(GlobalSettings* settings)
     {
         bool enabled = *((byte*)settings + VideoEnabledOffset) != 0;
         EngineLog(enabled ? "video is enabled" : "video is disabled: no video device");
@@ -34,7 +34,7 @@ internal partial class Module1
     }
 
     /// <summary>Stops the player with this handle; none plays without a sound device.</summary>
-    internal static void bqd(uint handle)
+    internal static void StopPlaying(uint handle)
     {
         EngineLog("no player " + handle + " plays");
     }
@@ -45,7 +45,7 @@ internal partial class Module1
     }
 
     /// <summary>The engine's log message is its UTF-8 text, zero-terminated.</summary>
-    internal static unsafe sbyte* bhb(DorneRen.OBLEREXLogMessage* msg) => (sbyte*)msg;
+    internal static unsafe sbyte* GetLogMessageText(DorneRen.OBLEREXLogMessage* msg) => (sbyte*)msg;
 
     static unsafe void EngineLog(string text)
     {

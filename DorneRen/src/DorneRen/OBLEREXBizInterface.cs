@@ -53,7 +53,7 @@ namespace DorneRen
 
         public static unsafe bool isVideoEnabled()
         {
-            return Module1.ayi(*Module1.CF());
+            return Module1.IsVideoEnabled(*Module1.GetGlobalSettings());
         }
     } 
 }

@@ -8,7 +8,7 @@ namespace DorneRen
 		/// </summary>
 		public static void StopPlaying(int handle)
 		{
-			Module1.bqd((uint)handle);
+			Module1.StopPlaying((uint)handle);
 		}
 	}
 }
