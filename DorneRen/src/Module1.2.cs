@@ -189,7 +189,7 @@ internal partial class Module1
             while (*end != 0);
 
         int length = (int)(end - (nint)_Ptr);
-        azk(self, _Ptr, (uint)length);
+        StringAssign(self, _Ptr, (uint)length);
         return self;
     }
 
@@ -225,7 +225,7 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 7;
         *(int*)((nint)self + 16) = 0;
         *(short*)self = 0;
-        azs(self, _Right, 0U, uint.MaxValue);
+        WideStringAssign(self, _Right, 0U, uint.MaxValue);
         return self;
     }
 
@@ -327,14 +327,15 @@ internal partial class Module1
         AudioDeviceInfo* place;
         if (inside != 0)
         {
-            // _Val points into this vector's own storage. bad may reallocate and free that
-            // storage, so the element's position is saved as an index (bytes from begin divided by
-            // the 60-byte element size) and the source is rebuilt from the new begin further down.
+            // _Val points into this vector's own storage. ReserveDevices may reallocate and free
+            // that storage, so the element's position is saved as an index (bytes from begin
+            // divided by the 60-byte element size) and the source is rebuilt from the new begin
+            // further down.
             nint index = ((nint)_Val - *(int*)self) / 60;
             // Offset 4 is the end of the used elements and offset 8 is the end of capacity. When
             // they are equal there is no free slot, so room for one more element is made first.
             if ((int)last == *(int*)((nint)self + 8))
-                bad(self, 1U);
+                ReserveDevices(self, 1U);
 
             // Re-derived after the possible reallocation so the copy reads from live memory. The
             // old _Val could be dangling by now.
@@ -345,7 +346,7 @@ internal partial class Module1
             try
             {
                 if (target != null)
-                    bck(target, source);
+                    CopyDeviceInfo(target, source);
 
                 constructed = true;
             }
@@ -362,7 +363,7 @@ internal partial class Module1
             // _Val lies outside the vector, so it stays valid across a reallocation and can be
             // copied directly.
             if ((int)last == *(int*)((nint)self + 8))
-                bad(self, 1U);
+                ReserveDevices(self, 1U);
 
             slot = (void*)*(int*)((nint)self + 4);
             place = (AudioDeviceInfo*)slot;
@@ -370,7 +371,7 @@ internal partial class Module1
             try
             {
                 if (slot != null)
-                    bck((AudioDeviceInfo*)slot, _Val);
+                    CopyDeviceInfo((AudioDeviceInfo*)slot, _Val);
 
                 constructed = true;
             }
@@ -429,7 +430,7 @@ internal partial class Module1
             while (*end != 0);
 
         int length = (int)(end - (nint)_Ptr);
-        return azk(self, _Ptr, (uint)length);
+        return StringAssign(self, _Ptr, (uint)length);
     }
 
     static unsafe dr* ConstructStringVal(dr* self, dl* _Al) => self;
@@ -485,7 +486,7 @@ internal partial class Module1
     {
     }
 
-    static unsafe bo* CopyAssignString(bo* self, bo* _Right) => azk(self, _Right, 0U, uint.MaxValue);
+    static unsafe bo* CopyAssignString(bo* self, bo* _Right) => StringAssign(self, _Right, 0U, uint.MaxValue);
 
     static unsafe dl* GetStringAllocator(bo* self, dl* result) => result;
 
@@ -540,7 +541,7 @@ internal partial class Module1
         if ((nint)_First != (nint)_Last)
             do
             {
-                ayg(current);
+                DestroyDeviceInfo(current);
                 current = (AudioDeviceInfo*)((nint)current + 60);
             } while ((nint)current != (nint)_Last);
     }
@@ -579,7 +580,7 @@ internal partial class Module1
         return (byte)((*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    static unsafe bo* AssignFromString(bo* self, bo* _Right) => azk(self, _Right, 0U, uint.MaxValue);
+    static unsafe bo* AssignFromString(bo* self, bo* _Right) => StringAssign(self, _Right, 0U, uint.MaxValue);
 
     /// <summary>
     /// True only when _Ptr lies within [data, data + size) of this string. A null pointer or a
@@ -619,7 +620,7 @@ internal partial class Module1
         delete((void*)_Ptr);
     }
 
-    static unsafe AudioDeviceInfo* AllocateDevices(dw* self, uint _Count) => bca(_Count, 0);
+    static unsafe AudioDeviceInfo* AllocateDevices(dw* self, uint _Count) => AllocateDeviceStorage(_Count, 0);
 
     static unsafe uint DeviceAllocatorMaxSize(dw* self) => 71582788U;
 
@@ -634,7 +635,7 @@ internal partial class Module1
 
     static unsafe uint StringMaxSize(bo* self) => 4294967294U;
 
-    static unsafe char* AllocateWideChars(dn* self, uint _Count) => bcb(_Count, 0);
+    static unsafe char* AllocateWideChars(dn* self, uint _Count) => AllocateWideCharStorage(_Count, 0);
 
     static unsafe uint WideCharAllocatorMaxSize(dn* self) => 2147483647U;
 
@@ -652,7 +653,7 @@ internal partial class Module1
 
     /// <summary>
     /// A null destination skips construction but still counts as success. The finally block only
-    /// frees storage when bck throws.
+    /// frees storage when CopyDeviceInfo throws.
     /// </summary>
     static unsafe void AllocatorConstruct(dw* _Alval, AudioDeviceInfo* _Pdest, AudioDeviceInfo* _Src)
     {
@@ -662,7 +663,7 @@ internal partial class Module1
         try
         {
             if (_Pdest != null)
-                bck(_Pdest, _Src);
+                CopyDeviceInfo(_Pdest, _Src);
 
             constructed = true;
         }
@@ -682,7 +683,7 @@ internal partial class Module1
         try
         {
             if (_Pdest != null)
-                bck(_Pdest, _Src);
+                CopyDeviceInfo(_Pdest, _Src);
 
             constructed = true;
         }
@@ -707,7 +708,7 @@ internal partial class Module1
         AudioDeviceInfo* _Ptr)
     {
         _Nonscalar_ptr_iterator_tag tag = default;
-        return bco(_First, _Last, _Ptr, (dw*)((nint)self + 12), 0, tag);
+        return UninitializedMoveDeviceRange(_First, _Last, _Ptr, (dw*)((nint)self + 12), 0, tag);
     }
 
     static unsafe void DestroyDevices(AudioDeviceInfo* _First, AudioDeviceInfo* _Last, dw* _Al)
@@ -717,7 +718,7 @@ internal partial class Module1
         if ((nint)_First != (nint)_Last)
             do
             {
-                ayg(current);
+                DestroyDeviceInfo(current);
                 current = (AudioDeviceInfo*)((nint)current + 60);
             } while ((nint)current != (nint)_Last);
     }
@@ -731,7 +732,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                bck(_Ptr, _Val);
+                CopyDeviceInfo(_Ptr, _Val);
 
             constructed = true;
         }
@@ -752,7 +753,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                bck(_Ptr, _Val);
+                CopyDeviceInfo(_Ptr, _Val);
 
             constructed = true;
         }
@@ -785,8 +786,8 @@ internal partial class Module1
             AudioDeviceInfo* source = (AudioDeviceInfo*)((nint)_First + 56);
             do
             {
-                azk((bo*)_Dest, (bo*)((nint)source - 56), 0U, uint.MaxValue);
-                azk((bo*)((nint)_Dest + 28), (bo*)((nint)source - 28), 0U, uint.MaxValue);
+                StringAssign((bo*)_Dest, (bo*)((nint)source - 56), 0U, uint.MaxValue);
+                StringAssign((bo*)((nint)_Dest + 28), (bo*)((nint)source - 28), 0U, uint.MaxValue);
                 *(byte*)((nint)_Dest + 56) = *(byte*)source;
                 *(byte*)((nint)_Dest + 57) = *(byte*)((nint)source + 1);
                 _Dest = (AudioDeviceInfo*)((nint)_Dest + 60);
@@ -801,7 +802,7 @@ internal partial class Module1
         AudioDeviceInfo* _Dest, dw* _Al)
     {
         _Nonscalar_ptr_iterator_tag tag = default;
-        return bco(_First, _Last, _Dest, _Al, 0, tag);
+        return UninitializedMoveDeviceRange(_First, _Last, _Dest, _Al, 0, tag);
     }
 
     static unsafe void DestroyDevices(AudioDeviceInfo* _First, AudioDeviceInfo* _Last, dw* _Al,
@@ -810,7 +811,7 @@ internal partial class Module1
         if ((nint)_First != (nint)_Last)
             do
             {
-                ayg(_First);
+                DestroyDeviceInfo(_First);
                 _First = (AudioDeviceInfo*)((nint)_First + 60);
             } while ((nint)_First != (nint)_Last);
     }
@@ -824,7 +825,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                bck(_Ptr, _Val);
+                CopyDeviceInfo(_Ptr, _Val);
 
             constructed = true;
         }
@@ -841,8 +842,8 @@ internal partial class Module1
     /// </summary>
     static unsafe AudioDeviceInfo* AssignDevice(AudioDeviceInfo* self, AudioDeviceInfo* other)
     {
-        azk((bo*)self, (bo*)other, 0U, uint.MaxValue);
-        azk((bo*)((nint)self + 28), (bo*)((nint)other + 28), 0U, uint.MaxValue);
+        StringAssign((bo*)self, (bo*)other, 0U, uint.MaxValue);
+        StringAssign((bo*)((nint)self + 28), (bo*)((nint)other + 28), 0U, uint.MaxValue);
         *(byte*)((nint)self + 56) = *(byte*)((nint)other + 56);
         *(byte*)((nint)self + 57) = *(byte*)((nint)other + 57);
         return self;
@@ -854,7 +855,7 @@ internal partial class Module1
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
         *(sbyte*)self = 0;
-        azk(self, _Right, 0U, uint.MaxValue);
+        StringAssign(self, _Right, 0U, uint.MaxValue);
         return self;
     }
 
@@ -862,9 +863,9 @@ internal partial class Module1
 
     static unsafe AudioDeviceInfo* NullDevice(AudioDeviceInfo* self) => default;
 
-    static unsafe void AllocatorDestroyDevice(dw* _Alval, AudioDeviceInfo* _Pdest) => ayg(_Pdest);
+    static unsafe void AllocatorDestroyDevice(dw* _Alval, AudioDeviceInfo* _Pdest) => DestroyDeviceInfo(_Pdest);
 
-    static unsafe void DestroyDeviceWith(dw* self, AudioDeviceInfo* _Ptr) => ayg(_Ptr);
+    static unsafe void DestroyDeviceWith(dw* self, AudioDeviceInfo* _Ptr) => DestroyDeviceInfo(_Ptr);
 
     static unsafe void AllocatorConstructMoved(dw* _Alval, AudioDeviceInfo* _Pdest, AudioDeviceInfo* _Src)
     {
@@ -874,7 +875,7 @@ internal partial class Module1
         try
         {
             if (_Pdest != null)
-                bck(_Pdest, _Src);
+                CopyDeviceInfo(_Pdest, _Src);
 
             constructed = true;
         }
@@ -885,7 +886,7 @@ internal partial class Module1
         }
     }
 
-    static unsafe void DestroyDevice(AudioDeviceInfo* _Ptr) => ayg(_Ptr);
+    static unsafe void DestroyDevice(AudioDeviceInfo* _Ptr) => DestroyDeviceInfo(_Ptr);
 
     /// <summary>
     /// Destroys the record, and frees its memory only when bit 0 of flags is set. Without that bit
@@ -893,7 +894,7 @@ internal partial class Module1
     /// </summary>
     static unsafe void* DeleteDevice(AudioDeviceInfo* self, uint flags)
     {
-        ayg(self);
+        DestroyDeviceInfo(self);
         if ((flags & 1U) != 0U)
             delete((void*)self);
 
@@ -908,7 +909,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                bck(_Ptr, _Val);
+                CopyDeviceInfo(_Ptr, _Val);
 
             constructed = true;
         }

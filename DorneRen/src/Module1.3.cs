@@ -152,7 +152,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 20) = 15;
 		*(int*)((byte*)self + 16) = 0;
 		*(sbyte*)self = 0;
-		azk(self, _Ptr, _Count);
+		StringAssign(self, _Ptr, _Count);
 		return self;
 	}
 

@@ -687,7 +687,7 @@ internal partial class Module1
         pj_strncpy((pj_str_t*)((nint)c + 332), strCallId, 32);
     }
     internal static unsafe std.bo* dek(std.bo* c, std.bo* _Right) {
-        return azk(c, _Right);
+        return StringAssign(c, _Right);
     }
     /// <summary>
     /// Stores the raw pointer and takes a reference by incrementing the counter at offset 4
@@ -751,14 +751,14 @@ internal partial class Module1
     /// rather than a plain copy, and the rest are copied raw.
     /// </summary>
     internal static unsafe CallInfo* cbh(CallInfo* c, CallInfo* e) {
-        azk((std.bo*)c, (std.bo*)e, 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 28), (std.bo*)((nint)e + 28), 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 56), (std.bo*)((nint)e + 56), 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 84), (std.bo*)((nint)e + 84), 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 112), (std.bo*)((nint)e + 112), 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 140), (std.bo*)((nint)e + 140), 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 168), (std.bo*)((nint)e + 168), 0u, uint.MaxValue);
-        azk((std.bo*)((nint)c + 196), (std.bo*)((nint)e + 196), 0u, uint.MaxValue);
+        StringAssign((std.bo*)c, (std.bo*)e, 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 28), (std.bo*)((nint)e + 28), 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 56), (std.bo*)((nint)e + 56), 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 84), (std.bo*)((nint)e + 84), 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 112), (std.bo*)((nint)e + 112), 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 140), (std.bo*)((nint)e + 140), 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 168), (std.bo*)((nint)e + 168), 0u, uint.MaxValue);
+        StringAssign((std.bo*)((nint)c + 196), (std.bo*)((nint)e + 196), 0u, uint.MaxValue);
         *(byte*)((nint)c + 224) = *(byte*)((nint)e + 224);
         *(byte*)((nint)c + 225) = *(byte*)((nint)e + 225);
         cbi((MTObjects.de*)((nint)c + 228), (MTObjects.de*)((nint)e + 228));

@@ -28,43 +28,43 @@ internal partial class Module1
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void ayg(DorneRen.AudioDeviceInfo* p0);
+  internal static extern unsafe void DestroyDeviceInfo(DorneRen.AudioDeviceInfo* p0);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* azk(std.bo* p0, sbyte* p1, uint p2);
+  internal static extern unsafe std.bo* StringAssign(std.bo* p0, sbyte* p1, uint p2);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* azk(std.bo* p0, std.bo* p1, uint p2, uint p3);
+  internal static extern unsafe std.bo* StringAssign(std.bo* p0, std.bo* p1, uint p2, uint p3);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* azk(std.bo* p0, std.bo* p1);
+  internal static extern unsafe std.bo* StringAssign(std.bo* p0, std.bo* p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void azs(std.bz* p0, std.bz* p1, uint p2, uint p3);
+  internal static extern unsafe void WideStringAssign(std.bz* p0, std.bz* p1, uint p2, uint p3);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void bad(std.cg* p0, uint p1);
+  internal static extern unsafe void ReserveDevices(std.cg* p0, uint p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe DorneRen.AudioDeviceInfo* bca(uint p0, int p1);
+  internal static extern unsafe DorneRen.AudioDeviceInfo* AllocateDeviceStorage(uint p0, int p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe char* bcb(uint p0, int p1);
+  internal static extern unsafe char* AllocateWideCharStorage(uint p0, int p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void bck(DorneRen.AudioDeviceInfo* p0, DorneRen.AudioDeviceInfo* p1);
+  internal static extern unsafe void CopyDeviceInfo(DorneRen.AudioDeviceInfo* p0, DorneRen.AudioDeviceInfo* p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe DorneRen.AudioDeviceInfo* bco(DorneRen.AudioDeviceInfo* p0, DorneRen.AudioDeviceInfo* p1, DorneRen.AudioDeviceInfo* p2, std.dw* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
+  internal static extern unsafe DorneRen.AudioDeviceInfo* UninitializedMoveDeviceRange(DorneRen.AudioDeviceInfo* p0, DorneRen.AudioDeviceInfo* p1, DorneRen.AudioDeviceInfo* p2, std.dw* p3, int p4, std._Nonscalar_ptr_iterator_tag p5);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]

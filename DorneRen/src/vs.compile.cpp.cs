@@ -900,9 +900,10 @@ internal partial class Module1
 
     internal static unsafe void SetDefaultStun(GlobalSettings* _this, std.bo* defStun)
     {
-        // String settings are assigned through azk with start 0 and count uint.MaxValue. Each
-        // string field takes 28 bytes: offset 8 here, 48 for the user agent, then 92, 120 and 148.
-        azk((std.bo*) ((System.IntPtr) _this + 8), defStun, 0u, 4294967295u);
+        // String settings are assigned through StringAssign with start 0 and count uint.MaxValue.
+        // Each string field takes 28 bytes: offset 8 here, 48 for the user agent, then 92, 120 and
+        // 148.
+        StringAssign((std.bo*) ((System.IntPtr) _this + 8), defStun, 0u, 4294967295u);
     }
 
     internal static unsafe void SetSipPort(GlobalSettings* _this, int sipPort)
@@ -912,7 +913,7 @@ internal partial class Module1
 
     internal static unsafe void SetUserAgent(GlobalSettings* _this, std.bo* userAgent)
     {
-        azk((std.bo*) ((System.IntPtr) _this + 48), userAgent, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 48), userAgent, 0u, 4294967295u);
     }
 
     internal static unsafe void SetEchoCancellation(GlobalSettings* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enabled, int tailLenMs)
@@ -934,13 +935,13 @@ internal partial class Module1
     internal static unsafe void SetAudioDevices(GlobalSettings* _this, std.bo* captureDevGuid, std.bo* playbackDevGuid)
     {
         // Capture device at offset 92, playback at offset 120. Both are always replaced together.
-        azk((std.bo*) ((System.IntPtr) _this + 92), captureDevGuid, 0u, 4294967295u);
-        azk((std.bo*) ((System.IntPtr) _this + 120), playbackDevGuid, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 92), captureDevGuid, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 120), playbackDevGuid, 0u, 4294967295u);
     }
 
     internal static unsafe void SetCertAuthorityListFileName(GlobalSettings* _this, std.bo* certAuthorityListFileName)
     {
-        azk((std.bo*) ((System.IntPtr) _this + 148), certAuthorityListFileName, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 148), certAuthorityListFileName, 0u, 4294967295u);
     }
 
     internal static unsafe int GetSipPort(GlobalSettings* _this)
@@ -1057,8 +1058,8 @@ internal partial class Module1
 
     /// <summary>
     /// With no buffer, only the three words are reset. Otherwise dbd runs first, each element goes
-    /// through ayg, the buffer is deleted, and the words are zeroed so the list is empty and
-    /// reusable.
+    /// through DestroyDeviceInfo, the buffer is deleted, and the words are zeroed so the list is
+    /// empty and reusable.
     /// </summary>
     internal static unsafe void ClearDeviceList(std.cg* _This)
     {
@@ -1071,10 +1072,10 @@ internal partial class Module1
             if (cur != _Last)
             {
                 // The loop stops at the last-element pointer. Elements between it and the end of
-                // storage are not passed to ayg.
+                // storage are not passed to DestroyDeviceInfo.
                 do
                 {
-                    ayg(cur);
+                    DestroyDeviceInfo(cur);
                     cur = (DorneRen.AudioDeviceInfo*) ((System.IntPtr) cur + 60);
                 }
                 while (cur != _Last);
