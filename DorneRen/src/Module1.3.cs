@@ -1135,7 +1135,7 @@ internal partial class Module1
 	/// </summary>
 	internal static int GetCodecCount()
 	{
-		return (int)ahl;
+		return (int)codecCount;
 	}
 
 	/// <summary>

@@ -582,7 +582,7 @@ internal partial class Module1
     internal static unsafe int bxk(PjsipLine* c) {
         return *(int*)((nint)c + 8);
     }
-    internal static unsafe int bxl(PjsipCall* c) {
+    internal static unsafe int GetCallId(PjsipCall* c) {
         return *(int*)((nint)c + 8);
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -609,7 +609,7 @@ internal partial class Module1
     /// <summary>
     /// The state is read from offset 32 and cast straight to the enum, without any range check.
     /// </summary>
-    internal static unsafe ICall.CallState byq(PjsipCall* c) {
+    internal static unsafe ICall.CallState GetCallState(PjsipCall* c) {
         return (ICall.CallState)(*(int*)((nint)c + 32));
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -650,7 +650,7 @@ internal partial class Module1
     /// Teardown order matters here. The conference slot is removed before the media port it carries
     /// is destroyed, and the pool goes last because the call data itself may live in it.
     /// </summary>
-    internal static unsafe void bzt(PjsipCall* c) {
+    internal static unsafe void ReleaseCallData(PjsipCall* c) {
         int callId = *(int*)((nint)c + 8);
         // A call id of -1 means no PJSIP call is attached, so there is no user data to release.
         if (callId != -1)
@@ -678,10 +678,10 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe PjsipCall.CallData* bzu(PjsipCall* c) {
+    internal static unsafe PjsipCall.CallData* GetCallData(PjsipCall* c) {
         return (PjsipCall.CallData*)pjsua_call_get_user_data(*(int*)((nint)c + 8));
     }
-    internal static unsafe void cab(PjsipCall* c, pj_str_t* strCallId) {
+    internal static unsafe void SetSipCallId(PjsipCall* c, pj_str_t* strCallId) {
         // Copies at most 32 bytes into the pj_str_t at offset 332. A longer call id is cut short,
         // so the destination buffer must hold at least 32 bytes.
         pj_strncpy((pj_str_t*)((nint)c + 332), strCallId, 32);

@@ -11,10 +11,10 @@ using System.Security;
 internal partial class Module1
 {
   /// <summary>
-  /// ahl is the engine's codec count and __native_dllmain_reason the C runtime's record of why
-  /// DllMain last ran.
+  /// codecCount is the number of codecs the engine holds, and __native_dllmain_reason the C
+  /// runtime's record of why DllMain last ran.
   /// </summary>
-  internal static uint ahl;
+  internal static uint codecCount;
 
   internal static uint __native_dllmain_reason;
 
