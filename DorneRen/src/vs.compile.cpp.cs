@@ -571,7 +571,7 @@ internal partial class Module1
     internal static unsafe int on_call_media_transport_state(int call_id, pjsua_med_tp_state_info* info)
     {
         // Always reports success (0) without reading info.
-        return (int) 0;
+        return 0;
     }
 
     internal static unsafe void on_ice_transport_error(int index, pj_ice_strans_op op, int status, void* param)
@@ -662,7 +662,7 @@ internal partial class Module1
         pj_pool_release((pj_pool_t*)*(int*)((System.IntPtr) f + 12));
         *(int*)((System.IntPtr) f + 8) = 0;
         pj_pool_release((pj_pool_t*)j);
-        return (int) 0u;
+        return 0;
     }
 
     internal static unsafe uint WaveFactoryGetDeviceCount(pjmedia_aud_dev_factory* f)
@@ -713,11 +713,11 @@ internal partial class Module1
                 }
             }
 
-            return (int) 420008u;
+            return 420008;
         }
 
         // Returned when the stream or the value pointer is null.
-        return (int) 70004u;
+        return 70004;
     }
 
     /// <summary>
@@ -728,7 +728,7 @@ internal partial class Module1
     internal static unsafe int WaveStreamDestroy(pjmedia_aud_stream* strm)
     {
         if (strm == null)
-            return (int) 70004u;
+            return 70004;
         // cua runs before any handle is touched.
         cua(strm);
         if (*(int*)((System.IntPtr) strm + 224) != 0)
@@ -773,7 +773,7 @@ internal partial class Module1
                     // (i = 2) is at base + 64.
                     waveOutUnprepareHeader((HWAVEOUT__*)*(int*)((System.IntPtr) strm + 136), (wavehdr_tag*)(d + *(int*)s_1), 32u);
                     i = i + 1u;
-                    d = (int) 32u + d;
+                    d = 32 + d;
                 }
                 while (i < (uint) *(int*)((System.IntPtr) strm + 152));
             }
@@ -807,7 +807,7 @@ internal partial class Module1
                 {
                     waveInUnprepareHeader((HWAVEIN__*)*(int*)((System.IntPtr) strm + 168), (wavehdr_tag*)(j + *(int*)ss_1), 32u);
                     i_2 = i_2 + 1u;
-                    j = (int) 32u + j;
+                    j = 32 + j;
                 }
                 while (i_2 < (uint) *(int*)((System.IntPtr) strm + 152));
             }
@@ -826,7 +826,7 @@ internal partial class Module1
 
         // The pool at offset 120 is released last, and the stream is not read after this call.
         pj_pool_release((pj_pool_t*)*(int*)((System.IntPtr) strm + 120));
-        return (int) 0u;
+        return 0;
     }
 
     /// <summary>
@@ -835,12 +835,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int GlobalsFirstDefault(IGlobals* _this)
     {
-        return (int) 0u;
+        return 0;
     }
 
     internal static unsafe int GlobalsSecondDefault(DorneRen.IGlobals* _this)
     {
-        return (int) 0u;
+        return 0;
     }
 
     internal static unsafe int GlobalsThirdDefault(DorneRen.IGlobals* _this)
@@ -850,12 +850,12 @@ internal partial class Module1
 
     internal static unsafe int GlobalsFourthDefault(DorneRen.IGlobals* _this)
     {
-        return (int) 0u;
+        return 0;
     }
 
     internal static unsafe int GlobalsFifthDefault(DorneRen.IGlobals* _this)
     {
-        return (int) 0u;
+        return 0;
     }
 
     internal static unsafe int GlobalsSixthDefault(DorneRen.IGlobals* _this)
@@ -887,7 +887,7 @@ internal partial class Module1
         if (GetCallTarget(mp) == null)
         {
             SetCallTarget(mp, managedCall);
-            *(sbyte*)((System.IntPtr) _this + 8) = (sbyte) 1;
+            *(sbyte*)((System.IntPtr) _this + 8) = 1;
         }
     }
 
@@ -903,7 +903,7 @@ internal partial class Module1
         // String settings are assigned through StringAssign with start 0 and count uint.MaxValue.
         // Each string field takes 28 bytes: offset 8 here, 48 for the user agent, then 92, 120 and
         // 148.
-        StringAssign((std.bo*) ((System.IntPtr) _this + 8), defStun, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 8), defStun, 0u, uint.MaxValue);
     }
 
     internal static unsafe void SetSipPort(GlobalSettings* _this, int sipPort)
@@ -913,7 +913,7 @@ internal partial class Module1
 
     internal static unsafe void SetUserAgent(GlobalSettings* _this, std.bo* userAgent)
     {
-        StringAssign((std.bo*) ((System.IntPtr) _this + 48), userAgent, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 48), userAgent, 0u, uint.MaxValue);
     }
 
     internal static unsafe void SetEchoCancellation(GlobalSettings* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enabled, int tailLenMs)
@@ -935,13 +935,13 @@ internal partial class Module1
     internal static unsafe void SetAudioDevices(GlobalSettings* _this, std.bo* captureDevGuid, std.bo* playbackDevGuid)
     {
         // Capture device at offset 92, playback at offset 120. Both are always replaced together.
-        StringAssign((std.bo*) ((System.IntPtr) _this + 92), captureDevGuid, 0u, 4294967295u);
-        StringAssign((std.bo*) ((System.IntPtr) _this + 120), playbackDevGuid, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 92), captureDevGuid, 0u, uint.MaxValue);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 120), playbackDevGuid, 0u, uint.MaxValue);
     }
 
     internal static unsafe void SetCertAuthorityListFileName(GlobalSettings* _this, std.bo* certAuthorityListFileName)
     {
-        StringAssign((std.bo*) ((System.IntPtr) _this + 148), certAuthorityListFileName, 0u, 4294967295u);
+        StringAssign((std.bo*) ((System.IntPtr) _this + 148), certAuthorityListFileName, 0u, uint.MaxValue);
     }
 
     internal static unsafe int GetSipPort(GlobalSettings* _this)
@@ -971,7 +971,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool GetEchoCancellationEnabled(GlobalSettings* _this)
     {
-        return *(byte*)((System.IntPtr) _this + 76) != (byte) 0;
+        return *(byte*)((System.IntPtr) _this + 76) != 0;
     }
 
     internal static unsafe int GetEchoTailLength(GlobalSettings* _this)
@@ -982,7 +982,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool GetFilterEnabled(GlobalSettings* _this)
     {
-        return *(byte*)((System.IntPtr) _this + 84) != (byte) 0;
+        return *(byte*)((System.IntPtr) _this + 84) != 0;
     }
 
     internal static unsafe float GetMicGain(GlobalSettings* _this)
@@ -999,7 +999,7 @@ internal partial class Module1
             supported = 0;
         else
             supported = 1;
-        return (byte) supported != (byte) 0;
+        return supported != 0;
     }
 
     /// <summary>
@@ -1031,9 +1031,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.cg* InitDeviceList(std.cg* _This)
     {
-        *(int*)_This = (int) 0u;
-        *(int*)((System.IntPtr) _This + 4) = (int) 0u;
-        *(int*)((System.IntPtr) _This + 8) = (int) 0u;
+        *(int*)_This = 0;
+        *(int*)((System.IntPtr) _This + 4) = 0;
+        *(int*)((System.IntPtr) _This + 8) = 0;
         return _This;
     }
 
@@ -1084,16 +1084,16 @@ internal partial class Module1
             delete((void*)*(int*)_This);
         }
 
-        *(int*)_This = (int) 0u;
-        *(int*)((System.IntPtr) _This + 4) = (int) 0u;
-        *(int*)((System.IntPtr) _This + 8) = (int) 0u;
+        *(int*)_This = 0;
+        *(int*)((System.IntPtr) _This + 4) = 0;
+        *(int*)((System.IntPtr) _This + 8) = 0;
     }
 
     internal static unsafe std.tu* InitVector(std.tu* _This, std.dw* _Al)
     {
-        *(int*)_This = (int) 0u;
-        *(int*)((System.IntPtr) _This + 4) = (int) 0u;
-        *(int*)((System.IntPtr) _This + 8) = (int) 0u;
+        *(int*)_This = 0;
+        *(int*)((System.IntPtr) _This + 4) = 0;
+        *(int*)((System.IntPtr) _This + 8) = 0;
         return _This;
     }
 
@@ -1139,7 +1139,7 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) value;
         // Frees the handle and zeroes the slot, so no stale handle value remains in it.
         handle.Free();
-        *(int*)_This = (int) 0u;
+        *(int*)_This = 0;
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1159,7 +1159,7 @@ internal partial class Module1
         System.IntPtr value = new System.IntPtr((int*)*(int*)_This);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) value;
         handle.Free();
-        *(int*)_This = (int) 0u;
+        *(int*)_This = 0;
     }
 
     [System.Security.SecurityCritical]
@@ -1241,7 +1241,7 @@ internal partial class Module1
         System.IntPtr value = new System.IntPtr((int*)*(int*)_This);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) value;
         handle.Free();
-        *(int*)_This = (int) 0u;
+        *(int*)_This = 0;
     }
 
     [System.Security.SecurityCritical]
@@ -1280,7 +1280,7 @@ internal partial class Module1
         System.IntPtr value = new System.IntPtr((int*)*(int*)_This);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) value;
         handle.Free();
-        *(int*)_This = (int) 0u;
+        *(int*)_This = 0;
     }
 
     [System.Security.SecurityCritical]
@@ -1315,10 +1315,10 @@ internal partial class Module1
         int reasonSet;
         // uint.MaxValue marks the reason as unset, so this returns false for it and true for any
         // other value.
-        if (__native_dllmain_reason == (uint) 4294967295u)
+        if (__native_dllmain_reason == uint.MaxValue)
             reasonSet = 0;
         else
             reasonSet = 1;
-        return (byte) reasonSet != (byte) 0;
+        return reasonSet != 0;
     }
 }
