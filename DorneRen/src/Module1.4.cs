@@ -178,7 +178,7 @@ internal partial class Module1
         return c;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bsu(std.mk* c) {
+    internal static unsafe bool IsListEmpty(std.mk* c) {
         return *(int*)((nint)c + 4) == 0;
     }
     internal static unsafe void bsv(std.mk* c, std.lx _Where, std.mk* _Right, std.lx _First, std.lx _Last, uint _Count) {
@@ -289,12 +289,12 @@ internal partial class Module1
     internal static unsafe uint btw(std.mk* c) {
         return 536870911u;
     }
-    internal static unsafe uint bty(std.mn* c) {
+    internal static unsafe uint VectorCapacity(std.mn* c) {
         // Capacity in elements: (end - first) / 4, since each element is a 4-byte pointer. For
         // example, a 40-byte span gives 10.
         return (uint)(*(int*)((nint)c + 8) - *(int*)c >> 2);
     }
-    internal static unsafe uint btz(std.mn* c) {
+    internal static unsafe uint VectorSize(std.mn* c) {
         // Size in elements is (last - first) / 4.
         return (uint)(*(int*)((nint)c + 4) - *(int*)c >> 2);
     }
@@ -359,7 +359,7 @@ internal partial class Module1
     internal static unsafe std.mq* bul(std.mq* c, std.mf* e) {
         return c;
     }
-    internal static unsafe void bun(float* _Left, float* _Right) {
+    internal static unsafe void Swap(float* _Left, float* _Right) {
         float temp = *_Left;
         *_Left = *_Right;
         *_Right = temp;
@@ -373,7 +373,7 @@ internal partial class Module1
     internal static unsafe bool buq(std.mf* c, std.mf* e) {
         return true;
     }
-    internal static unsafe void bur(std.mm._Node** _Left, std.mm._Node** _Right) {
+    internal static unsafe void Swap(std.mm._Node** _Left, std.mm._Node** _Right) {
         std.mm._Node* temp = *_Left;
         *_Left = *_Right;
         *_Right = temp;
@@ -382,7 +382,7 @@ internal partial class Module1
     internal static unsafe bool bus(std.mq* c, std.mq* e) {
         return true;
     }
-    internal static unsafe void but(std.ly** _Left, std.ly** _Right) {
+    internal static unsafe void Swap(std.ly** _Left, std.ly** _Right) {
         std.ly* temp = *_Left;
         *_Left = *_Right;
         *_Right = temp;
@@ -425,10 +425,10 @@ internal partial class Module1
     }
     internal static unsafe void bvn(std.mp* c, std.mm._Node* _Ptr) {
     }
-    internal static unsafe uint bvr(std.mb* c) {
+    internal static unsafe uint BucketCount(std.mb* c) {
         return (uint)*(int*)((nint)c + 36);
     }
-    internal static unsafe float bvs(std.mb* c) {
+    internal static unsafe float LoadFactor(std.mb* c) {
         // Load factor is element count (offset 8) divided by bucket count (offset 36). Both are
         // cast to float, so 6 elements in 8 buckets gives 0.75. A bucket count of zero gives
         // infinity or NaN, not an exception.
@@ -437,10 +437,10 @@ internal partial class Module1
     internal static unsafe float bvt(std.mb* c) {
         return *(float*)((nint)c + 40);
     }
-    internal static unsafe uint bvv(std.mb* c) {
+    internal static unsafe uint ElementCount(std.mb* c) {
         return (uint)*(int*)((nint)c + 8);
     }
-    internal static unsafe uint bvw(std.mk* c) {
+    internal static unsafe uint ListSize(std.mk* c) {
         return (uint)*(int*)((nint)c + 4);
     }
     internal static unsafe std.mc* bvx(std.mc* _Arg) {
