@@ -7,8 +7,8 @@ using System.Text;
 
 internal partial class Module1
 {
-    // The settings block keeps the engine's layout (the accessors in vs.compile.cpp.cs reach up to
-    // offset 176); the video flag follows it and stays 0.
+    // The settings block keeps the engine's layout (the accessors in Module1.SettingsAndHandles.cs
+    // reach up to offset 176); the video flag follows it and stays 0.
     const int VideoEnabledOffset = 176;
     static unsafe GlobalSettings** globalSettings;
 

@@ -1,9 +1,9 @@
 /*
  * Declares the native engine's own functions that the managed code calls but that the image's
  * native half held (the C++ library's containers and strings, the engine's classes, and the exit
- * list). Like the pj functions in Module1.cs they have no managed body. The few that the public
- * jobs reach (SIPShutdown, GetGlobalSettings, IsVideoEnabled, StopPlaying, GetLogMessageText) are
- * in the stand-in engine under stubs/DorneRen.
+ * list). Like the pj functions in Module1.NativeImports.cs they have no managed body. The few
+ * that the public jobs reach (SIPShutdown, GetGlobalSettings, IsVideoEnabled, StopPlaying,
+ * GetLogMessageText) are in the stand-in engine under stubs/DorneRen.
  */
 using System.Runtime.CompilerServices;
 using System.Security;
