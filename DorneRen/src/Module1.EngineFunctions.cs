@@ -32,19 +32,19 @@ internal partial class Module1
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* StringAssign(std.bo* p0, sbyte* p1, uint p2);
+  internal static extern unsafe std.@string* StringAssign(std.@string* p0, sbyte* p1, uint p2);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* StringAssign(std.bo* p0, std.bo* p1, uint p2, uint p3);
+  internal static extern unsafe std.@string* StringAssign(std.@string* p0, std.@string* p1, uint p2, uint p3);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* StringAssign(std.bo* p0, std.bo* p1);
+  internal static extern unsafe std.@string* StringAssign(std.@string* p0, std.@string* p1);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void WideStringAssign(std.bz* p0, std.bz* p1, uint p2, uint p3);
+  internal static extern unsafe void WideStringAssign(std.wstring* p0, std.wstring* p1, uint p2, uint p3);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
@@ -176,11 +176,11 @@ internal partial class Module1
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* cbn(std.bo* p0, std.bo* p1, uint p2, uint p3);
+  internal static extern unsafe std.@string* cbn(std.@string* p0, std.@string* p1, uint p2, uint p3);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe std.bo* cbn(std.bo* p0, sbyte* p1, uint p2);
+  internal static extern unsafe std.@string* cbn(std.@string* p0, sbyte* p1, uint p2);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]

@@ -686,7 +686,7 @@ internal partial class Module1
         // so the destination buffer must hold at least 32 bytes.
         pj_strncpy((pj_str_t*)((nint)c + 332), strCallId, 32);
     }
-    internal static unsafe std.bo* dek(std.bo* c, std.bo* _Right) {
+    internal static unsafe std.@string* dek(std.@string* c, std.@string* _Right) {
         return StringAssign(c, _Right);
     }
     /// <summary>
@@ -751,14 +751,14 @@ internal partial class Module1
     /// rather than a plain copy, and the rest are copied raw.
     /// </summary>
     internal static unsafe CallInfo* cbh(CallInfo* c, CallInfo* e) {
-        StringAssign((std.bo*)c, (std.bo*)e, 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 28), (std.bo*)((nint)e + 28), 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 56), (std.bo*)((nint)e + 56), 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 84), (std.bo*)((nint)e + 84), 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 112), (std.bo*)((nint)e + 112), 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 140), (std.bo*)((nint)e + 140), 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 168), (std.bo*)((nint)e + 168), 0u, uint.MaxValue);
-        StringAssign((std.bo*)((nint)c + 196), (std.bo*)((nint)e + 196), 0u, uint.MaxValue);
+        StringAssign((std.@string*)c, (std.@string*)e, 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 28), (std.@string*)((nint)e + 28), 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 56), (std.@string*)((nint)e + 56), 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 84), (std.@string*)((nint)e + 84), 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 112), (std.@string*)((nint)e + 112), 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 140), (std.@string*)((nint)e + 140), 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 168), (std.@string*)((nint)e + 168), 0u, uint.MaxValue);
+        StringAssign((std.@string*)((nint)c + 196), (std.@string*)((nint)e + 196), 0u, uint.MaxValue);
         *(byte*)((nint)c + 224) = *(byte*)((nint)e + 224);
         *(byte*)((nint)c + 225) = *(byte*)((nint)e + 225);
         cbi((MTObjects.de*)((nint)c + 228), (MTObjects.de*)((nint)e + 228));
@@ -773,7 +773,7 @@ internal partial class Module1
     internal static unsafe MTObjects.SharedCriticalSectionImpl* cbj(MTObjects.jv* c) {
         return (MTObjects.SharedCriticalSectionImpl*)*(int*)c;
     }
-    internal static unsafe std.bo* cbn(std.bo* c, std.bo* _Right) {
+    internal static unsafe std.@string* cbn(std.@string* c, std.@string* _Right) {
         return cbn(c, _Right, 0u, uint.MaxValue);
     }
     internal static unsafe IAttachedData* cbo(MTObjects.de* c) {
@@ -855,7 +855,7 @@ internal partial class Module1
     /// Measures the zero-terminated string before passing it with an explicit length. An empty
     /// string gives a length of 0. _Ptr must not be null.
     /// </summary>
-    internal static unsafe std.bo* cbn(std.bo* c, sbyte* _Ptr) {
+    internal static unsafe std.@string* cbn(std.@string* c, sbyte* _Ptr) {
         sbyte* end = _Ptr;
         while (*end != 0)
         {

@@ -603,16 +603,16 @@ internal partial class Module1
         return (MTObjects.IMediaHandler*) *(int*)_This;
     }
 
-    internal static unsafe std.bo* GetEntryKey(std.py* _This)
+    internal static unsafe std.@string* GetEntryKey(std.py* _This)
     {
         // Entries keep their key at offset 8 and their value at offset 12, the same node layout as
         // the map helpers above.
-        return (std.bo*) (*(int*)_This + 8);
+        return (std.@string*) (*(int*)_This + 8);
     }
 
-    internal static unsafe std.bo* GetConstEntryKey(std.py* _This)
+    internal static unsafe std.@string* GetConstEntryKey(std.py* _This)
     {
-        return (std.bo*) (*(int*)_This + 8);
+        return (std.@string*) (*(int*)_This + 8);
     }
 
     internal static unsafe std.kd* GetEntryValue(std.pm* _This)
@@ -898,12 +898,12 @@ internal partial class Module1
         DorneRen.OBLEREXBizInterface.DoLog(new DorneRen.OBLEREXBizInterface.LogEventArgs(GetLogMessageText(msg)));
     }
 
-    internal static unsafe void SetDefaultStun(GlobalSettings* _this, std.bo* defStun)
+    internal static unsafe void SetDefaultStun(GlobalSettings* _this, std.@string* defStun)
     {
         // String settings are assigned through StringAssign with start 0 and count uint.MaxValue.
         // Each string field takes 28 bytes: offset 8 here, 48 for the user agent, then 92, 120 and
         // 148.
-        StringAssign((std.bo*) ((System.IntPtr) _this + 8), defStun, 0u, uint.MaxValue);
+        StringAssign((std.@string*) ((System.IntPtr) _this + 8), defStun, 0u, uint.MaxValue);
     }
 
     internal static unsafe void SetSipPort(GlobalSettings* _this, int sipPort)
@@ -911,9 +911,9 @@ internal partial class Module1
         *(int*)((System.IntPtr) _this + 36) = sipPort;
     }
 
-    internal static unsafe void SetUserAgent(GlobalSettings* _this, std.bo* userAgent)
+    internal static unsafe void SetUserAgent(GlobalSettings* _this, std.@string* userAgent)
     {
-        StringAssign((std.bo*) ((System.IntPtr) _this + 48), userAgent, 0u, uint.MaxValue);
+        StringAssign((std.@string*) ((System.IntPtr) _this + 48), userAgent, 0u, uint.MaxValue);
     }
 
     internal static unsafe void SetEchoCancellation(GlobalSettings* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enabled, int tailLenMs)
@@ -932,16 +932,16 @@ internal partial class Module1
         *(float*)((System.IntPtr) _this + 88) = micGain;
     }
 
-    internal static unsafe void SetAudioDevices(GlobalSettings* _this, std.bo* captureDevGuid, std.bo* playbackDevGuid)
+    internal static unsafe void SetAudioDevices(GlobalSettings* _this, std.@string* captureDevGuid, std.@string* playbackDevGuid)
     {
         // Capture device at offset 92, playback at offset 120. Both are always replaced together.
-        StringAssign((std.bo*) ((System.IntPtr) _this + 92), captureDevGuid, 0u, uint.MaxValue);
-        StringAssign((std.bo*) ((System.IntPtr) _this + 120), playbackDevGuid, 0u, uint.MaxValue);
+        StringAssign((std.@string*) ((System.IntPtr) _this + 92), captureDevGuid, 0u, uint.MaxValue);
+        StringAssign((std.@string*) ((System.IntPtr) _this + 120), playbackDevGuid, 0u, uint.MaxValue);
     }
 
-    internal static unsafe void SetCertAuthorityListFileName(GlobalSettings* _this, std.bo* certAuthorityListFileName)
+    internal static unsafe void SetCertAuthorityListFileName(GlobalSettings* _this, std.@string* certAuthorityListFileName)
     {
-        StringAssign((std.bo*) ((System.IntPtr) _this + 148), certAuthorityListFileName, 0u, uint.MaxValue);
+        StringAssign((std.@string*) ((System.IntPtr) _this + 148), certAuthorityListFileName, 0u, uint.MaxValue);
     }
 
     internal static unsafe int GetSipPort(GlobalSettings* _this)

@@ -177,7 +177,7 @@ internal partial class Module1
     /// offset 16 holds the size and offset 20 the capacity. Capacity 15 marks the inline form, and
     /// these three stores produce an empty string before any text is assigned.
     /// </summary>
-    static unsafe bo* ConstructString(bo* self, sbyte* _Ptr)
+    static unsafe @string* ConstructString(@string* self, sbyte* _Ptr)
     {
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
@@ -193,7 +193,7 @@ internal partial class Module1
         return self;
     }
 
-    static unsafe bo* MoveConstructString(bo* self, bo* _Right)
+    static unsafe @string* MoveConstructString(@string* self, @string* _Right)
     {
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
@@ -202,7 +202,7 @@ internal partial class Module1
         return self;
     }
 
-    static unsafe void DestroyString(bo* self)
+    static unsafe void DestroyString(@string* self)
     {
         // Only capacities of 16 or more own a heap buffer. Freeing an inline one would pass stack
         // or object memory to delete.
@@ -214,13 +214,13 @@ internal partial class Module1
         *(sbyte*)self = 0;
     }
 
-    static unsafe uint StringLength(bo* self) => (uint)(*(int*)((nint)self + 16));
+    static unsafe uint StringLength(@string* self) => (uint)(*(int*)((nint)self + 16));
 
     /// <summary>
     /// Wide variant of the same layout: capacity 7 means 8 inline wide chars (16 bytes). The heap
     /// form starts at capacity 8.
     /// </summary>
-    static unsafe bz* ConstructWideString(bz* self, bz* _Right)
+    static unsafe wstring* ConstructWideString(wstring* self, wstring* _Right)
     {
         *(int*)((nint)self + 20) = 7;
         *(int*)((nint)self + 16) = 0;
@@ -229,7 +229,7 @@ internal partial class Module1
         return self;
     }
 
-    static unsafe void DestroyWideString(bz* self)
+    static unsafe void DestroyWideString(wstring* self)
     {
         if (8U <= (uint)(*(int*)((nint)self + 20)))
             delete((void*)*(int*)self);
@@ -239,7 +239,7 @@ internal partial class Module1
         *(short*)self = 0;
     }
 
-    static unsafe uint WideStringLength(bz* self) => (uint)(*(int*)((nint)self + 16));
+    static unsafe uint WideStringLength(wstring* self) => (uint)(*(int*)((nint)self + 16));
 
     /// <summary>
     /// The holder stores the pointer and adds one reference through the count at offset 4. A null
@@ -390,7 +390,7 @@ internal partial class Module1
     /// empty before taking _Right's contents. Self-assignment must be skipped, or the freed buffer
     /// would then be read.
     /// </summary>
-    static unsafe bo* AssignString(bo* self, bo* _Right)
+    static unsafe @string* AssignString(@string* self, @string* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -421,7 +421,7 @@ internal partial class Module1
         return self;
     }
 
-    static unsafe bo* AssignString(bo* self, sbyte* _Ptr)
+    static unsafe @string* AssignString(@string* self, sbyte* _Ptr)
     {
         sbyte* end = _Ptr;
         if (*_Ptr != 0)
@@ -486,15 +486,15 @@ internal partial class Module1
     {
     }
 
-    static unsafe bo* CopyAssignString(bo* self, bo* _Right) => StringAssign(self, _Right, 0U, uint.MaxValue);
+    static unsafe @string* CopyAssignString(@string* self, @string* _Right) => StringAssign(self, _Right, 0U, uint.MaxValue);
 
-    static unsafe dl* GetStringAllocator(bo* self, dl* result) => result;
+    static unsafe dl* GetStringAllocator(@string* self, dl* result) => result;
 
     /// <summary>
     /// Writes the size, then a terminating zero at data[_Newsize]. The byte offset is _Newsize * 2,
     /// so a size of 5 writes the zero at byte 10.
     /// </summary>
-    static unsafe void SetWideStringEnd(bz* self, uint _Newsize)
+    static unsafe void SetWideStringEnd(wstring* self, uint _Newsize)
     {
         *(int*)((nint)self + 16) = (int)_Newsize;
         char* data;
@@ -580,14 +580,14 @@ internal partial class Module1
         return (byte)((*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    static unsafe bo* AssignFromString(bo* self, bo* _Right) => StringAssign(self, _Right, 0U, uint.MaxValue);
+    static unsafe @string* AssignFromString(@string* self, @string* _Right) => StringAssign(self, _Right, 0U, uint.MaxValue);
 
     /// <summary>
     /// True only when _Ptr lies within [data, data + size) of this string. A null pointer or a
     /// pointer at or past the terminator returns false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    static unsafe bool IsInsideString(bo* self, sbyte* _Ptr)
+    static unsafe bool IsInsideString(@string* self, sbyte* _Ptr)
     {
         if (_Ptr != null)
         {
@@ -613,7 +613,7 @@ internal partial class Module1
         return false;
     }
 
-    static unsafe uint WideStringMaxSize(bz* self) => 2147483646U;
+    static unsafe uint WideStringMaxSize(wstring* self) => 2147483646U;
 
     static unsafe void DeallocateDevices(dw* self, AudioDeviceInfo* _Ptr, uint count)
     {
@@ -633,7 +633,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     static unsafe bool DeviceIteratorsEqual(ap* self, ap* _Right) => (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
 
-    static unsafe uint StringMaxSize(bo* self) => 4294967294U;
+    static unsafe uint StringMaxSize(@string* self) => 4294967294U;
 
     static unsafe char* AllocateWideChars(dn* self, uint _Count) => AllocateWideCharStorage(_Count, 0);
 
@@ -647,7 +647,7 @@ internal partial class Module1
 
     static unsafe dl* ForwardCharAllocator(dl* _Arg) => _Arg;
 
-    static unsafe bo* ForwardString(bo* _Arg) => _Arg;
+    static unsafe @string* ForwardString(@string* _Arg) => _Arg;
 
     static unsafe AudioDeviceInfo* ForwardDevice(AudioDeviceInfo* _Val) => _Val;
 
@@ -786,8 +786,8 @@ internal partial class Module1
             AudioDeviceInfo* source = (AudioDeviceInfo*)((nint)_First + 56);
             do
             {
-                StringAssign((bo*)_Dest, (bo*)((nint)source - 56), 0U, uint.MaxValue);
-                StringAssign((bo*)((nint)_Dest + 28), (bo*)((nint)source - 28), 0U, uint.MaxValue);
+                StringAssign((@string*)_Dest, (@string*)((nint)source - 56), 0U, uint.MaxValue);
+                StringAssign((@string*)((nint)_Dest + 28), (@string*)((nint)source - 28), 0U, uint.MaxValue);
                 *(byte*)((nint)_Dest + 56) = *(byte*)source;
                 *(byte*)((nint)_Dest + 57) = *(byte*)((nint)source + 1);
                 _Dest = (AudioDeviceInfo*)((nint)_Dest + 60);
@@ -842,15 +842,15 @@ internal partial class Module1
     /// </summary>
     static unsafe AudioDeviceInfo* AssignDevice(AudioDeviceInfo* self, AudioDeviceInfo* other)
     {
-        StringAssign((bo*)self, (bo*)other, 0U, uint.MaxValue);
-        StringAssign((bo*)((nint)self + 28), (bo*)((nint)other + 28), 0U, uint.MaxValue);
+        StringAssign((@string*)self, (@string*)other, 0U, uint.MaxValue);
+        StringAssign((@string*)((nint)self + 28), (@string*)((nint)other + 28), 0U, uint.MaxValue);
         *(byte*)((nint)self + 56) = *(byte*)((nint)other + 56);
         *(byte*)((nint)self + 57) = *(byte*)((nint)other + 57);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static unsafe bo* ConstructString(bo* self, bo* _Right)
+    static unsafe @string* ConstructString(@string* self, @string* _Right)
     {
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;

@@ -139,7 +139,7 @@ internal partial class Module1
 	/// Capacity 15 at offset 20 and length 0 at offset 16 mark the empty inline state that the
 	/// destroy helpers in this file check for; a first byte of 0 terminates it.
 	/// </summary>
-	internal unsafe static std.bo* InitEmptyString(std.bo* self)
+	internal unsafe static std.@string* InitEmptyString(std.@string* self)
 	{
 		*(int*)((byte*)self + 20) = 15;
 		*(int*)((byte*)self + 16) = 0;
@@ -147,7 +147,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.bo* ConstructString(std.bo* self, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.@string* ConstructString(std.@string* self, sbyte* _Ptr, uint _Count)
 	{
 		*(int*)((byte*)self + 20) = 15;
 		*(int*)((byte*)self + 16) = 0;
@@ -157,7 +157,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsStringEmpty(std.bo* self)
+	internal unsafe static bool IsStringEmpty(std.@string* self)
 	{
 		return *(int*)((byte*)self + 16) == 0;
 	}
@@ -866,7 +866,7 @@ internal partial class Module1
 		// A capacity of 16 or more means the text lives in a separate heap block that must be
 		// freed. Below that, the characters sit inline, so nothing is freed. The string is then
 		// reset to empty with capacity 15.
-		std.bo* text = (std.bo*)((byte*)_Pdest + 8);
+		std.@string* text = (std.@string*)((byte*)_Pdest + 8);
 		if (16u <= *(uint*)((byte*)text + 20))
 		{
 			delete(*(void**)text);
@@ -902,7 +902,7 @@ internal partial class Module1
 
 	internal unsafe static void AllocatorDestroy(std.hz* self, std.hy._Node* _Ptr)
 	{
-		std.bo* text = (std.bo*)((byte*)_Ptr + 8);
+		std.@string* text = (std.@string*)((byte*)_Ptr + 8);
 		if (16u <= *(uint*)((byte*)text + 20))
 		{
 			delete(*(void**)text);
@@ -973,7 +973,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyInPlace(std.hy._Node* _Ptr)
 	{
-		std.bo* text = (std.bo*)((byte*)_Ptr + 8);
+		std.@string* text = (std.@string*)((byte*)_Ptr + 8);
 		if (16u <= *(uint*)((byte*)text + 20))
 		{
 			delete(*(void**)text);
@@ -1013,7 +1013,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyAndMaybeFree(std.hy._Node* self, uint flags)
 	{
-		std.bo* text = (std.bo*)((byte*)self + 8);
+		std.@string* text = (std.@string*)((byte*)self + 8);
 		if (16u <= *(uint*)((byte*)text + 20))
 		{
 			delete(*(void**)text);
@@ -1070,7 +1070,7 @@ internal partial class Module1
 
 	internal unsafe static void RunDestructor(std.hy._Node* self)
 	{
-		std.bo* text = (std.bo*)((byte*)self + 8);
+		std.@string* text = (std.@string*)((byte*)self + 8);
 		if (16u <= *(uint*)((byte*)text + 20))
 		{
 			delete(*(void**)text);

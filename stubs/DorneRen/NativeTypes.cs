@@ -55,7 +55,7 @@ namespace std
     internal struct _Iterator_base0 { } internal struct _Iterator_base12 { } internal struct _Lockit { }
     internal struct _Nonscalar_ptr_iterator_tag { } internal struct bidirectional_iterator_tag { }
     internal struct exception { } internal struct runtime_error { } internal struct system_error { }
-    internal struct ap { } internal struct bm { } internal struct bo { } internal struct bz { }
+    internal struct ap { } internal struct bm { } internal struct @string { } internal struct wstring { }
     internal struct cg { } internal struct cm { } internal struct cu { } internal struct cw { }
     internal struct di { } internal struct dj { } internal struct dl { } internal struct dn { }
     internal struct ds { } internal struct dv { } internal struct dw { } internal struct gv { }
